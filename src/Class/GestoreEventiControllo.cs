@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Speech.Synthesis;
+
+using QSoft.Library;
+using QDevice;
+using CustomControls;
+
+namespace Zenlatro.Class
+{
+    class GestoreEventiControllo
+    {
+        public System.Collections.Generic.Dictionary<string, Object> eventi_controllo = new System.Collections.Generic.Dictionary<string, Object>();
+    }
+}
