@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
 
-using QSoft.Library;
-using QDevice;
-using CustomControls;
 
 namespace Zenlatro.Class
 {

@@ -1,5 +1,47 @@
 namespace Zenlatro.Class
 {
+    /// <summary>
+    /// Tipo di satellite: zone disponibili e descrizione dei morsetti.
+    /// I morsetti 1-20 sono della scheda base, 11-20 e 29-36 della seconda scheda (doppio)
+    /// </summary>
+    public abstract class Satellite
+    {
+        public string nome;
+        public int idSat;
+        public bool[] zona_disponibile;
+        public bool wireless;
+        public bool is_virtual;
+
+        protected static string _TL(string s)
+        {
+            return ZenlatroClass.mainP.GestoreLingua.GetStaticTranslation(s);
+        }
+
+        public virtual string GetDescrizioneMorsetto(int nm)
+        {
+            return _TL("Sensore") + " " + nm;
+        }
+
+        public virtual int[] GetMorsettiAbilitati()
+        {
+            System.Collections.Generic.List<int> listamorsetti = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < zona_disponibile.Length; i++)
+            {
+                if (zona_disponibile[i]) listamorsetti.Add(i + 1);
+            }
+            return listamorsetti.ToArray();
+        }
+
+        public bool IsBase(int nm)
+        {
+            return nm >= 1 && nm <= 20;
+        }
+
+        public bool IsDoppio(int nm)
+        {
+            return (nm >= 11 && nm <= 20) || (nm >= 29 && nm <= 36);
+        }
+    }
     public class TIPO_SAT_XSAT8:Satellite
     {
         public TIPO_SAT_XSAT8()

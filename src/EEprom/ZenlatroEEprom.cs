@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using QSerialPort;
 
-using QSoft.Library;
-using QDevice;
 using CoreLib.EEProm;
-using CustomPages;
 using CustomBitmaps;
 
 

@@ -1,0 +1,69 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using CoreLib.EEProm;
+using Zenlatro.Class;
+using Zenlatro.Class.GestioneLingue;
+using Zenlatro.EEprom;
+
+namespace Zenlatro.Windows
+{
+    public partial class FrmPrincipale : Form
+    {
+        public GestoreLingua GestoreLingua = new GestoreLingua();
+        public GestoreLog GestoreLog = new GestoreLog();
+        public GestoreSkin GestoreSkin;
+        public int CodiceCliente = Convert.ToInt32(ConfigurationManager.AppSettings["CodiceCliente"]);
+
+        internal ZenlatroEEprom current_eeprom;
+
+        public int IdCentrale
+        {
+            get { return ZenlatroClass.IDCentrale; }
+        }
+
+        public FrmPrincipale()
+        {
+            InitializeComponent();
+            GestoreSkin = new GestoreSkin(this);
+            current_eeprom = ZenlatroClass.GetEEpromStarlink(IdCentrale);
+            CaricaUltimaEEprom();
+        }
+
+        /// <summary>
+        /// L'eeprom corrente è l'ultima salvata in archivio per questo cliente e questa centrale
+        /// </summary>
+        void CaricaUltimaEEprom()
+        {
+            if (!File.Exists(EEProm.ARCHIVIO)) return;
+            DataSet ds = new DataSet();
+            ds.ReadXml(EEProm.ARCHIVIO);
+            foreach (DataRow r in ds.Tables[0].Rows)
+            {
+                if (r["Cliente"].ToString() == CodiceCliente.ToString() && r["Centrale"].ToString() == IdCentrale.ToString())
+                {
+                    current_eeprom.FromByteArray(Convert.FromBase64String(r["Immagine"].ToString()));
+                    ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
+                }
+            }
+        }
+
+        private void FrmPrincipale_Load(object sender, EventArgs e)
+        {
+            GestoreLog.WriteLine("Avvio Zenlatro, cliente " + CodiceCliente + ", centrale " + IdCentrale);
+            LoadLabelEEprom(current_eeprom);
+        }
+
+        /// <summary>
+        /// Mostra il CRC globale dell'eeprom e se coincide con l'ultimo salvataggio in archivio
+        /// </summary>
+        public void LoadLabelEEprom(ZenlatroEEprom eeprom)
+        {
+            int crc = eeprom.GetGCRC();
+            lblEEprom.Text = GestoreLingua.GetStaticTranslation("EEPROM") + " CRC " + crc.ToString("X4") + " - "
+                + GestoreLingua.GetStaticTranslation(crc == ZenlatroClass.last_save_crc ? "salvata in archivio" : "non salvata");
+        }
+    }
+}
