@@ -17,11 +17,53 @@ namespace Zenlatro.Windows
 
         private void InitializeComponent()
         {
+            this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.mnuAllineaPC = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuAllineaCentrale = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuSpot = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuFonie = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.lblEEprom = new System.Windows.Forms.ToolStripStatusLabel();
             this.pnlContenuto = new System.Windows.Forms.Panel();
+            this.menuStrip.SuspendLayout();
             this.statusStrip.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // menuStrip
+            // 
+            this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuAllineaPC,
+            this.mnuAllineaCentrale,
+            this.mnuSpot,
+            this.mnuFonie});
+            this.menuStrip.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip.Name = "menuStrip";
+            this.menuStrip.Size = new System.Drawing.Size(1000, 24);
+            this.menuStrip.TabIndex = 0;
+            // 
+            // mnuAllineaPC
+            // 
+            this.mnuAllineaPC.Name = "mnuAllineaPC";
+            this.mnuAllineaPC.Text = "Allinea PC";
+            this.mnuAllineaPC.Click += new System.EventHandler(this.mnuAllineaPC_Click);
+            // 
+            // mnuAllineaCentrale
+            // 
+            this.mnuAllineaCentrale.Name = "mnuAllineaCentrale";
+            this.mnuAllineaCentrale.Text = "Allinea centrale";
+            this.mnuAllineaCentrale.Click += new System.EventHandler(this.mnuAllineaCentrale_Click);
+            // 
+            // mnuSpot
+            // 
+            this.mnuSpot.Name = "mnuSpot";
+            this.mnuSpot.Text = "Spot";
+            this.mnuSpot.Click += new System.EventHandler(this.mnuSpot_Click);
+            // 
+            // mnuFonie
+            // 
+            this.mnuFonie.Name = "mnuFonie";
+            this.mnuFonie.Text = "Fonie";
+            this.mnuFonie.Click += new System.EventHandler(this.mnuFonie_Click);
             // 
             // statusStrip
             // 
@@ -54,9 +96,13 @@ namespace Zenlatro.Windows
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.pnlContenuto);
             this.Controls.Add(this.statusStrip);
+            this.Controls.Add(this.menuStrip);
+            this.MainMenuStrip = this.menuStrip;
             this.Name = "FrmPrincipale";
             this.Text = "Zenlatro";
             this.Load += new System.EventHandler(this.FrmPrincipale_Load);
+            this.menuStrip.ResumeLayout(false);
+            this.menuStrip.PerformLayout();
             this.statusStrip.ResumeLayout(false);
             this.statusStrip.PerformLayout();
             this.ResumeLayout(false);
@@ -66,6 +112,11 @@ namespace Zenlatro.Windows
 
         #endregion
 
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem mnuAllineaPC;
+        private System.Windows.Forms.ToolStripMenuItem mnuAllineaCentrale;
+        private System.Windows.Forms.ToolStripMenuItem mnuSpot;
+        private System.Windows.Forms.ToolStripMenuItem mnuFonie;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel lblEEprom;
         private System.Windows.Forms.Panel pnlContenuto;

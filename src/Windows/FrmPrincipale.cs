@@ -3,10 +3,13 @@ using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using CoreLib.Connections;
 using CoreLib.EEProm;
+using CoreLib.Forms;
 using Zenlatro.Class;
 using Zenlatro.Class.GestioneLingue;
 using Zenlatro.EEprom;
+using Zenlatro.Windows.Panels;
 
 namespace Zenlatro.Windows
 {
@@ -54,6 +57,54 @@ namespace Zenlatro.Windows
         {
             GestoreLog.WriteLine("Avvio Zenlatro, cliente " + CodiceCliente + ", centrale " + IdCentrale);
             LoadLabelEEprom(current_eeprom);
+        }
+
+        /// <summary>
+        /// Mostra un pannello al posto del precedente
+        /// </summary>
+        void MostraPannello(Control pannello)
+        {
+            while (pnlContenuto.Controls.Count > 0) pnlContenuto.Controls[0].Dispose();
+            pannello.Dock = DockStyle.Fill;
+            pnlContenuto.Controls.Add(pannello);
+        }
+
+        /// <summary>
+        /// Chiede il collegamento e mostra il pannello di allineamento
+        /// </summary>
+        void Allinea(ctrlSyncEEprom.SyncOperations operazione)
+        {
+            FrmChooseConnection fp = new FrmChooseConnection(this);
+            GestoreSkin.ApplyToForm(fp);
+            fp.ShowDialog();
+            if (!fp.premuto_ok) return;
+            ctrlSyncEEprom sync = new ctrlSyncEEprom(operazione, current_eeprom, new ProtocolloA4(fp.Connection, ZenlatroClass.A4_ZENLATRO_DEST));
+            sync.SetEvent(OnSync);
+            MostraPannello(sync);
+        }
+
+        void OnSync(ctrlSyncEEprom.TipoEvento t, ProtocolloA4 pa4)
+        {
+        }
+
+        private void mnuAllineaPC_Click(object sender, EventArgs e)
+        {
+            Allinea(ctrlSyncEEprom.SyncOperations.DOWNLOAD);
+        }
+
+        private void mnuAllineaCentrale_Click(object sender, EventArgs e)
+        {
+            Allinea(ctrlSyncEEprom.SyncOperations.UPLOAD);
+        }
+
+        private void mnuSpot_Click(object sender, EventArgs e)
+        {
+            Allinea(ctrlSyncEEprom.SyncOperations.ONLINE);
+        }
+
+        private void mnuFonie_Click(object sender, EventArgs e)
+        {
+            MostraPannello(new ctrlFonie(current_eeprom));
         }
 
         /// <summary>

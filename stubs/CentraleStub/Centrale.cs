@@ -102,7 +102,7 @@ namespace CentraleStub
                         byte dest, cmd;
                         byte[] dati = ProtocolloA4.LeggiTrama(s, out dest, out cmd);
                         if (dati == null || dest != ZenlatroClass.A4_ZENLATRO_DEST) continue;
-                        if (!autenticato && cmd != ProtocolloA4.CMD_LOGIN) continue;
+                        if (!autenticato && cmd != ProtocolloA4.CMD_LOGIN) return;
                         byte[] risposta;
                         lock (this)
                         {

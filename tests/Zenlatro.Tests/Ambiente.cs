@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using Zenlatro;
 using Zenlatro.Windows;
@@ -9,7 +13,7 @@ using Zenlatro.Windows;
 namespace Zenlatro.Tests
 {
     /// <summary>
-    /// La finestra principale come la crea Program.Main, in una cartella di lavoro temporanea
+    /// La finestra principale come la crea Program.Main, con le impostazioni di App.config, in una cartella di lavoro temporanea
     /// </summary>
     public abstract class Ambiente
     {
@@ -18,7 +22,58 @@ namespace Zenlatro.Tests
             string cartella = Path.Combine(Path.GetTempPath(), "zenlatro_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             Directory.SetCurrentDirectory(cartella);
+            ZenlatroClass.IDCentrale = 117;
+            ZenlatroClass.VersioneEE = 1;
             ZenlatroClass.mainP = new FrmPrincipale();
+            ZenlatroClass.mainP.CodiceCliente = 1;
+        }
+
+        protected Ambiente()
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        /// <summary>
+        /// Elabora i messaggi della finestra finché la condizione è vera (al più 20 secondi)
+        /// </summary>
+        protected static void Attendi(Func<bool> condizione)
+        {
+            Stopwatch tempo = Stopwatch.StartNew();
+            while (!condizione() && tempo.ElapsedMilliseconds < 20000)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(condizione());
+        }
+
+        protected static T Campo<T>(object oggetto, string nome)
+        {
+            return (T)oggetto.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(oggetto);
+        }
+
+        protected static void Chiama(object oggetto, string metodo, params object[] argomenti)
+        {
+            oggetto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(oggetto, argomenti);
+        }
+
+        /// <summary>
+        /// Chiude i messaggi modali che il codice mostra (le finestre aperte diverse dalla principale)
+        /// </summary>
+        protected static System.Windows.Forms.Timer ChiudiMessaggi(System.Collections.Generic.List<string> testi)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (f == ZenlatroClass.mainP) continue;
+                    testi.Add(f.Text);
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
         }
     }
 }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CoreLib.Connections.ProtocolloA4;
+using CoreLib.Connections;
+using static CoreLib.Connections.ProtocolloA4;
 using CoreLib.PopUp;
 using QSoft;
 using System.Speech.Synthesis;

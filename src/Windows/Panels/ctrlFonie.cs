@@ -6,7 +6,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using CoreLib.Connections.ProtocolloA4;
+using CoreLib.Connections;
+using static CoreLib.Connections.ProtocolloA4;
 using CoreLib.EEProm;
 using CoreLib.Forms;
 using CoreLib.PopUp;
@@ -527,6 +528,7 @@ namespace Zenlatro.Windows.Panels
             else
             {
                 dgGest.Rows.Clear();
+                dgGest_RowsAdded(dgGest, new DataGridViewRowsAddedEventArgs(dgGest.NewRowIndex, 1));
                 for (int i = 0; i < intestazione.Length; i++)
                 {
                     if (intestazione[i] != 255)

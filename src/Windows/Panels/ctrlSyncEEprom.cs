@@ -480,7 +480,7 @@ namespace Zenlatro.Windows.Panels
                 current_eeprom.SaveToDB(ZenlatroClass.mainP.CodiceCliente,
                 ZenlatroClass.IDCentrale, ZenlatroClass.VersioneEE, _TL("Salvataggio automatico a seguito di lettura eeprom centrale"), true);
                 ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
-                ActiveForm.LoadLabelEEprom(current_eeprom ); 
+                ZenlatroClass.mainP.LoadLabelEEprom(current_eeprom ); 
 
                 SafeCloseConnection();
                 InvokeEvent(TipoEvento.SYNC_DOWN_OK);
@@ -491,7 +491,7 @@ namespace Zenlatro.Windows.Panels
                  current_eeprom.SaveToDB(ZenlatroClass.mainP.CodiceCliente,
                  ZenlatroClass.IDCentrale, ZenlatroClass.VersioneEE, _TL("Salvataggio automatico precedente alla sincronizzazione Spot"), true);
                  ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
-                 ActiveForm.LoadLabelEEprom(current_eeprom);
+                 ZenlatroClass.mainP.LoadLabelEEprom(current_eeprom);
 
                  InvokeEvent(TipoEvento.SPOT_READY);
              }
@@ -536,7 +536,7 @@ namespace Zenlatro.Windows.Panels
                 current_eeprom.SaveToDB(ZenlatroClass.mainP.CodiceCliente,
                     ZenlatroClass.IDCentrale, ZenlatroClass.VersioneEE, _TL("Salvataggio automatico a seguito di scrittura eeprom centrale"), true);
                 ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
-                ActiveForm.LoadLabelEEprom(current_eeprom);
+                ZenlatroClass.mainP.LoadLabelEEprom(current_eeprom);
 
                 InvokeEvent(TipoEvento.SYNC_UP_OK);
             }

@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using CoreLib.Connections;
+using CoreLib.EEProm;
+using CoreLib.PopUp;
+using Xunit;
+using Zenlatro.EEprom;
+using Zenlatro.Windows.Panels;
+
+namespace Zenlatro.Tests
+{
+    public class FonieTest : Ambiente
+    {
+        static void Sox(string argomenti)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo("sox", argomenti) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                Assert.Equal(0, p.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void FoniaDaWavArrivaNellaCentrale()
+        {
+            CentraleDiProva prova = new CentraleDiProva();
+            prova.centrale.IntestazioneFonie[0] = 2;
+            string wav = Path.GetFullPath("fonia.wav");
+            string ima = Path.GetFullPath("fonia.ima");
+            Sox("-n -r 16000 -c 2 \"" + wav + "\" synth 1.5 sine 440");
+            Sox("-V \"" + wav + "\" -r 8000 -c 1 \"" + ima + "\"");
+            byte[] dati = File.ReadAllBytes(ima);
+            Assert.Equal(6000, dati.Length);
+
+            ZenlatroEEprom ee = new ZenlatroEEprom(117);
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.access_code.cifre, "123456");
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.program_code.cifre, "654321");
+            ctrlFonie fonie = new ctrlFonie(ee);
+            ProtocolloA4 pa4 = prova.Collegamento();
+            pa4.NoTimeout = true;
+            GestioneFonie gf = new GestioneFonie(pa4);
+            Chiama(fonie, "EffettuaConnessione", pa4);
+            Assert.Equal(1, Campo<int>(fonie, "esitoConnessione"));
+
+            Assert.True(gf.AggiungiFoniaPersonalizzata(dati, p => { }));
+            Assert.Equal(6, prova.centrale.IntestazioneFonie[1]);
+            Assert.Equal(dati, prova.centrale.FlashPersonalizzate.Skip(2048).Take(6000));
+        }
+
+        [Fact]
+        public void FoniaDaTestoPronunciataDaEspeak()
+        {
+            FrmSpeech f = new FrmSpeech();
+            f.txtTesto.Text = "Allarme intrusione";
+            string wav = Path.GetFullPath("testo.wav");
+            f.SalvaWav(wav);
+            byte[] dati = File.ReadAllBytes(wav);
+            Assert.Equal(8000, BitConverter.ToInt32(dati, 24));
+            Assert.Equal(1, BitConverter.ToInt16(dati, 22));
+            Assert.Equal(16, BitConverter.ToInt16(dati, 34));
+            Assert.Contains(dati.Skip(44), b => b != 0);
+            Assert.True(dati.Length > 8000);
+        }
+    }
+}
