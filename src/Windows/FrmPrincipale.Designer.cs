@@ -18,6 +18,7 @@ namespace Zenlatro.Windows
         private void InitializeComponent()
         {
             this.menuStrip = new System.Windows.Forms.MenuStrip();
+            this.mnuProgrammazione = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAllineaPC = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuAllineaCentrale = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSpot = new System.Windows.Forms.ToolStripMenuItem();
@@ -32,6 +33,7 @@ namespace Zenlatro.Windows
             // menuStrip
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnuProgrammazione,
             this.mnuAllineaPC,
             this.mnuAllineaCentrale,
             this.mnuSpot,
@@ -40,6 +42,12 @@ namespace Zenlatro.Windows
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1000, 24);
             this.menuStrip.TabIndex = 0;
+            // 
+            // mnuProgrammazione
+            // 
+            this.mnuProgrammazione.Name = "mnuProgrammazione";
+            this.mnuProgrammazione.Text = "Programmazione";
+            this.mnuProgrammazione.Click += new System.EventHandler(this.mnuProgrammazione_Click);
             // 
             // mnuAllineaPC
             // 
@@ -113,6 +121,7 @@ namespace Zenlatro.Windows
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.ToolStripMenuItem mnuProgrammazione;
         private System.Windows.Forms.ToolStripMenuItem mnuAllineaPC;
         private System.Windows.Forms.ToolStripMenuItem mnuAllineaCentrale;
         private System.Windows.Forms.ToolStripMenuItem mnuSpot;

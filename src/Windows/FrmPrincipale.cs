@@ -18,7 +18,7 @@ namespace Zenlatro.Windows
         public GestoreLingua GestoreLingua = new GestoreLingua();
         public GestoreLog GestoreLog = new GestoreLog();
         public GestoreSkin GestoreSkin;
-        public int CodiceCliente = Convert.ToInt32(ConfigurationManager.AppSettings["CodiceCliente"]);
+        public int CodiceCliente { get; set; } = Convert.ToInt32(ConfigurationManager.AppSettings["CodiceCliente"]);
 
         internal ZenlatroEEprom current_eeprom;
 
@@ -57,6 +57,7 @@ namespace Zenlatro.Windows
         {
             GestoreLog.WriteLine("Avvio Zenlatro, cliente " + CodiceCliente + ", centrale " + IdCentrale);
             LoadLabelEEprom(current_eeprom);
+            MostraPannello(new ctrlProgrammaEE(current_eeprom));
         }
 
         /// <summary>
@@ -85,6 +86,12 @@ namespace Zenlatro.Windows
 
         void OnSync(ctrlSyncEEprom.TipoEvento t, ProtocolloA4 pa4)
         {
+            if (t == ctrlSyncEEprom.TipoEvento.SYNC_DOWN_OK) MostraPannello(new ctrlProgrammaEE(current_eeprom));
+        }
+
+        private void mnuProgrammazione_Click(object sender, EventArgs e)
+        {
+            MostraPannello(new ctrlProgrammaEE(current_eeprom));
         }
 
         private void mnuAllineaPC_Click(object sender, EventArgs e)

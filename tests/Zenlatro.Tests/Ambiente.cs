@@ -13,7 +13,7 @@ using Zenlatro.Windows;
 namespace Zenlatro.Tests
 {
     /// <summary>
-    /// La finestra principale come la crea Program.Main, con le impostazioni di App.config, in una cartella di lavoro temporanea
+    /// La finestra principale come la crea Program.Main (con le impostazioni di src/App.config), in una cartella di lavoro temporanea
     /// </summary>
     public abstract class Ambiente
     {
@@ -22,10 +22,7 @@ namespace Zenlatro.Tests
             string cartella = Path.Combine(Path.GetTempPath(), "zenlatro_test_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             Directory.SetCurrentDirectory(cartella);
-            ZenlatroClass.IDCentrale = 117;
-            ZenlatroClass.VersioneEE = 1;
             ZenlatroClass.mainP = new FrmPrincipale();
-            ZenlatroClass.mainP.CodiceCliente = 1;
         }
 
         protected Ambiente()

@@ -11,16 +11,12 @@ using System.Windows.Forms.Layout;
 using System.ComponentModel;
 using Zenlatro.Class;
 using System.IO.Ports;
-using Zenlatro.Connessioni;
 using CoreLib.EEProm;
 using CoreLib.Class.Utils;
-using Zenlatro.Comunicazioni;
-using Zenlatro.Windows.DialogForm;
 using Zenlatro.Class.GestioneLingue;
 using CoreLib.Connections;
 using Zenlatro.MyUserControls;
 using Zenlatro.Windows;
-using Zenlatro.Class.EE;
 using Zenlatro.Class.Eventi;
 
 namespace Zenlatro.Windows.Panels
@@ -30,8 +26,8 @@ namespace Zenlatro.Windows.Panels
         private bool allow_load = false;
         Zenlatro.EEprom.ZenlatroEEprom eeprom;
         Zenlatro.EEprom.ZenlatroEEprom last_sync_eeprom;
-        GestoreEventi gestEventi = new GestoreEventi();
-        GestioneContextMenu gest_context = new GestioneContextMenu();
+        protected GestoreEventi gestEventi = new GestoreEventi();
+        protected GestioneContextMenu gest_context = new GestioneContextMenu();
         private Control last_mouse_down_control = null;
 
         bool monitor_mode = false;
@@ -50,7 +46,7 @@ namespace Zenlatro.Windows.Panels
         private IContainer components;
         private TabControlEX tabControlMain;
         private TabPageEX tabPageTelefonico;
-        private ContextMenuStrip mnuChek;
+        protected ContextMenuStrip mnuChek;
         private ToolStripMenuItem selezionaTuttoToolStripMenuItem;
         private ToolStripMenuItem selezionaNessunoToolStripMenuItem;
         private ToolStripMenuItem invertiSelezioneToolStripMenuItem;
@@ -59,7 +55,7 @@ namespace Zenlatro.Windows.Panels
         private ToolStripTextBox toolStripTextBoxA;
         private ToolStripMenuItem selezionaToolStripMenuItem;
         private ToolStripMenuItem deselezionaToolStripMenuItem;
-        private ToolTip toolTip;
+        protected ToolTip toolTip;
         private TabPageEX tabPageInstallazione;
         private ComboBox cmbNazione;
         private Label label1;

@@ -2,29 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
-using QDB3;
-using QDB3.Controls;
-using CoreLib.DGN;
 using CoreLib.EEProm;
-using CoreLib.EEProm.ADC;
-using CoreLib.EEProm.Utils;
-using CoreLib.QWin.Class.Controls;
-using QWin.Elettronica;
 using Zenlatro.Class;
 using CoreLib.Class;
 using CoreLib.Class.Utils;
-using CoreLib.EEProm.GSM;
-using CoreLib.EEProm.Messaggi;
-using CoreLib.EEProm.RFID;
-using CoreLib.EEProm.Utils.ByteStuffing;
-using CoreLib.EEProm.WACHDOG;
 using Zenlatro.MyUserControls;
-using CoreLib.EEProm.APN;
 
 namespace Zenlatro.Windows.Panels
 {
-  public partial class ctrlProgrammaEEInterfaccia : UserControl
+  public partial class ctrlProgrammaEEInterfaccia : ctrlProgrammaEE
   {
+    public ctrlProgrammaEEInterfaccia(Zenlatro.EEprom.ZenlatroEEprom eeprom) : base(eeprom)
+    {
+    }
+
 		#region Metodi di riempimento controlli
 
     private void FillRadioButton(RadioButton rdb, BITMAP_N bitmap, int numero_bit)

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using CoreLib.EEProm;
-using QDB3;
 using CoreLib.Class.Utils;
 using CoreLib;
 
@@ -345,7 +344,7 @@ namespace Zenlatro.Windows.Panels
                     {
                         DataGridViewTextBoxCell settingscell = (DataGridViewTextBoxCell)dgv[numeroColonna, j];
                         if (bitmaps.Length > 0)
-                            settingscell.MaxInputLength = bitmaps[0].Length * 2;
+                            settingscell.MaxInputLength = bitmaps[0].Length;
                         settingscell.Value = BITMAP8.GetAsciiString((BITMAP8[])bitmaps[j]);
                     }
 
@@ -380,7 +379,7 @@ namespace Zenlatro.Windows.Panels
         #region Eventi
 
 
-        private void rdb_CheckedChanged(object sender, EventArgs e)
+        protected void rdb_CheckedChanged(object sender, EventArgs e)
         {
             if (sender is RadioButton)
             {
@@ -433,7 +432,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void chkList_ItemCheck(object sender, ItemCheckEventArgs e)
+        protected void chkList_ItemCheck(object sender, ItemCheckEventArgs e)
         {
             if (e.NewValue == CheckState.Checked)
                 ((FlagContainer)((CheckedListBox)sender).Items[e.Index]).Set();
@@ -451,7 +450,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void cmb_SelectedIndexChanged(object sender, EventArgs e)
+        protected void cmb_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool UseMask = (bool)gestEventi.GetParametro(((Control)sender), "USE_MASK", false);
             int mask = (int)gestEventi.GetParametro(((Control)sender), "MASK", 0xffff);
@@ -497,7 +496,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void QTrackBar_ValueChange(object sender, EventArgs e)
+        protected void QTrackBar_ValueChange(object sender, EventArgs e)
         {
             MyUserControls.QTrackBar ctrl = (MyUserControls.QTrackBar)sender;
             if (ctrl.Bitmap != null)
@@ -512,7 +511,7 @@ namespace Zenlatro.Windows.Panels
                 }
         }
 
-        private void NumericUpDown_ValueChange(object sender, EventArgs e)
+        protected void NumericUpDown_ValueChange(object sender, EventArgs e)
         {
             NumericUpDown ctrl = (NumericUpDown)sender;
             BITMAP_N bitmap = (BITMAP_N)gestEventi.GetParametro(ctrl, "bitmap", null);
@@ -560,7 +559,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void txt_TextChanged(object sender, EventArgs e)
+        protected void txt_TextChanged(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
             BITMAP8[] bitmaps = (BITMAP8[])gestEventi.GetParametro(text, "bitmap", null);
@@ -611,7 +610,7 @@ namespace Zenlatro.Windows.Panels
             return codice;
         }
 
-        private void txt_TextChanged_numeric(object sender, EventArgs e)
+        protected void txt_TextChanged_numeric(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
             BITMAP8[] bitmaps = (BITMAP8[])gestEventi.GetParametro(text, "bitmap", null);
@@ -644,7 +643,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void txt_lost_focus_code_af(object sender, EventArgs e)
+        protected void txt_lost_focus_code_af(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
 
@@ -667,7 +666,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void txt_TextChanged_numeric_cross(object sender, EventArgs e)
+        protected void txt_TextChanged_numeric_cross(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
             BITMAP8[] bitmaps = (BITMAP8[])gestEventi.GetParametro(text, "bitmap", null);
@@ -708,7 +707,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void txt_TextChanged_ip4_address(object sender, EventArgs e)
+        protected void txt_TextChanged_ip4_address(object sender, EventArgs e)
         {
             TextBox text = (TextBox)sender;
             BITMAP8[] bitmaps = (BITMAP8[])gestEventi.GetParametro(text, "bitmap", null);
