@@ -108,6 +108,7 @@ namespace Zenlatro.Windows
             this.MainMenuStrip = this.menuStrip;
             this.Name = "FrmPrincipale";
             this.Text = "Zenlatro";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmPrincipale_FormClosing);
             this.Load += new System.EventHandler(this.FrmPrincipale_Load);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();

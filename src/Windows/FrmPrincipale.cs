@@ -22,6 +22,11 @@ namespace Zenlatro.Windows
 
         internal ZenlatroEEprom current_eeprom;
 
+        /// <summary>
+        /// La sessione con la centrale della modalità spot, aperta finché se ne mostra il pannello
+        /// </summary>
+        ProtocolloA4 spot;
+
         public int IdCentrale
         {
             get { return ZenlatroClass.IDCentrale; }
@@ -65,6 +70,7 @@ namespace Zenlatro.Windows
         /// </summary>
         void MostraPannello(Control pannello)
         {
+            ChiudiSpot();
             while (pnlContenuto.Controls.Count > 0) pnlContenuto.Controls[0].Dispose();
             pannello.Dock = DockStyle.Fill;
             pnlContenuto.Controls.Add(pannello);
@@ -87,6 +93,24 @@ namespace Zenlatro.Windows
         void OnSync(ctrlSyncEEprom.TipoEvento t, ProtocolloA4 pa4)
         {
             if (t == ctrlSyncEEprom.TipoEvento.SYNC_DOWN_OK) MostraPannello(new ctrlProgrammaEE(current_eeprom));
+            if (t == ctrlSyncEEprom.TipoEvento.SPOT_READY)
+            {
+                MostraPannello(new ctrlProgrammaEE(current_eeprom, pa4));
+                spot = pa4;
+            }
+        }
+
+        void ChiudiSpot()
+        {
+            if (spot == null) return;
+            spot.SendCmdBYE();
+            spot.EndConnection();
+            spot = null;
+        }
+
+        private void FrmPrincipale_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            ChiudiSpot();
         }
 
         private void mnuProgrammazione_Click(object sender, EventArgs e)

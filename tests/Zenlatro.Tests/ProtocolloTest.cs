@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using CentraleStub;
 using CoreLib.Connections;
 using CoreLib.EEProm;
@@ -38,7 +39,11 @@ namespace Zenlatro.Tests
             int esito = 2;
             new ProtocolloA4.StabilisciConnessione_Async(cliente, idCentrale, 1, accesso, programmazione, pa4, 5000,
                 () => esito = 1, e => esito = e);
-            for (int i = 0; i < 500 && esito == 2; i++) Thread.Sleep(10);
+            for (int i = 0; i < 500 && esito == 2; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             return esito;
         }
 

@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using CoreLib.Connections;
 using CoreLib.EEProm;
 using QSoft;
 using Zenlatro.EEprom;
+using Zenlatro.MyUserControls;
 
 namespace Zenlatro.Windows.Panels
 {
@@ -169,11 +175,55 @@ namespace Zenlatro.Windows.Panels
         #region Modalità spot
 
         /// <summary>
-        /// Registra la modifica di un campo fatta in modalità spot
+        /// Registra la modifica di un campo fatta in modalità spot; le modifiche sono scritte nella centrale
+        /// appena il gestore dell'evento ha finito
         /// </summary>
         private void AddToSync(BITMAP_N bitmap, Control controllo)
         {
             need_to_sync[bitmap] = controllo;
+            numero_bitmap_to_sync = need_to_sync.Count;
+            if (request_finalize) return;
+            request_finalize = true;
+            SynchronizationContext.Current.Post(o => InviaModifiche(), null);
+        }
+
+        /// <summary>
+        /// Scrive nella centrale i segmenti dell'eeprom diversi dall'ultimo allineamento; quando la centrale li conferma
+        /// l'ultimo allineamento li prende e i controlli modificati tornano al colore normale
+        /// </summary>
+        private void InviaModifiche()
+        {
+            request_finalize = false;
+            byte[] ee = eeprom.ToByteArray();
+            byte[] allineata = last_sync_eeprom.ToByteArray();
+            Dictionary<int, byte[]> segmenti = new Dictionary<int, byte[]>();
+            for (int inizio = 0; inizio < ee.Length; inizio += pa4.DimensioneSegmento)
+            {
+                byte[] segmento = ee.Skip(inizio).Take(pa4.DimensioneSegmento).ToArray();
+                if (!segmento.SequenceEqual(allineata.Skip(inizio).Take(segmento.Length))) segmenti.Add(inizio, segmento);
+            }
+            Dictionary<int, int> non_ack;
+            ReciveStatus stato;
+            new ProtocolloA4.SendData(pa4, pa4.GetConnection().ReceiveTimeout, true, segmenti, null, null, null).GetSyncResult(out non_ack, out stato);
+            if (stato != ReciveStatus.S_OK)
+            {
+                ZenlatroClass.mainP.GestoreLog.WriteLine("Spot: scrittura di " + segmenti.Count + " segmenti nella centrale non riuscita (" + stato + ")");
+                return;
+            }
+            last_sync_eeprom.FromByteArray(ee);
+            foreach (Control controllo in need_to_sync.Values)
+            {
+                controllo.ForeColor = SystemColors.ControlText;
+                if (controllo is QCheckedListBox) ((QCheckedListBox)controllo).ResetCustomProperty();
+                if (controllo is DataGridView)
+                {
+                    foreach (DataGridViewRow riga in ((DataGridView)controllo).Rows)
+                        foreach (DataGridViewCell cella in riga.Cells) cella.Style.ForeColor = SystemColors.ControlText;
+                }
+                controllo.Invalidate();
+            }
+            need_to_sync.Clear();
+            numero_bitmap_to_sync = 0;
         }
 
         #endregion

@@ -277,8 +277,10 @@ namespace Zenlatro.Windows.Panels
             ctrlProgrammaEE_Load(null, null);
         }
 
-        public ctrlProgrammaEE(Zenlatro.EEprom.ZenlatroEEprom eeprom, ProtocolloA4 pa4)
+        public ctrlProgrammaEE(Zenlatro.EEprom.ZenlatroEEprom eeprom, ProtocolloA4 pa4) : this(eeprom)
         {
+            this.pa4 = pa4;
+            monitor_mode = true;
         }
 
         private string _TL(string s)
