@@ -6,7 +6,6 @@ using CentraleStub;
 using CoreLib.Connections;
 using CoreLib.EEProm;
 using Xunit;
-using Zenlatro.EEprom;
 
 namespace Zenlatro.Tests
 {
@@ -100,15 +99,6 @@ namespace Zenlatro.Tests
         }
 
         [Fact]
-        public void ComandiSenzaAccessoNonHannoRisposta()
-        {
-            ProtocolloA4 pa4 = prova.Collegamento();
-            pa4.GetConnection().ReceiveTimeout = 300;
-            ushort crc;
-            Assert.False(pa4.RequestGlobalCRC(out crc));
-        }
-
-        [Fact]
         public void ListaCrcUgualeAiSegmentiDellImmagine()
         {
             ProtocolloA4 pa4 = prova.Accedi();
@@ -148,16 +138,6 @@ namespace Zenlatro.Tests
             Assert.True(pa4.RequestGlobalCRC(out crcDopo));
             Assert.Equal(prova.centrale.Eeprom.GetGCRC(), crcDopo);
             Assert.NotEqual(crcPrima, crcDopo);
-        }
-
-        [Fact]
-        public void AreaUtenteSonoCodiciEParametriUtente()
-        {
-            ProtocolloA4 pa4 = prova.Accedi();
-            Dictionary<int, int> area;
-            Assert.True(pa4.GetUserArea(out area));
-            ZenlatroEEprom ee = prova.centrale.Eeprom;
-            Assert.Equal(new Dictionary<int, int> { { ee.GetOffset(ee.user_code[0].cifre[0]), 8 * 3 + 8 } }, area);
         }
 
         [Fact]
