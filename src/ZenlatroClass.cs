@@ -7,6 +7,9 @@ namespace Zenlatro
 {
     public static class ZenlatroClass
     {
+        /// <summary>
+        /// Tipo di centrale della Starlink 4G
+        /// </summary>
         const int ID_STARLINK_4G = 120;
 
         public static FrmPrincipale mainP;

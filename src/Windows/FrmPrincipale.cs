@@ -48,14 +48,14 @@ namespace Zenlatro.Windows
             if (!File.Exists(EEProm.ARCHIVIO)) return;
             DataSet ds = new DataSet();
             ds.ReadXml(EEProm.ARCHIVIO);
+            DataRow ultima = null;
             foreach (DataRow r in ds.Tables[0].Rows)
             {
-                if (r["Cliente"].ToString() == CodiceCliente.ToString() && r["Centrale"].ToString() == IdCentrale.ToString())
-                {
-                    current_eeprom.FromByteArray(Convert.FromBase64String(r["Immagine"].ToString()));
-                    ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
-                }
+                if (r["Cliente"].ToString() == CodiceCliente.ToString() && r["Centrale"].ToString() == IdCentrale.ToString()) ultima = r;
             }
+            if (ultima == null) return;
+            current_eeprom.FromByteArray(Convert.FromBase64String(ultima["Immagine"].ToString()));
+            ZenlatroClass.last_save_crc = current_eeprom.GetGCRC();
         }
 
         private void FrmPrincipale_Load(object sender, EventArgs e)
