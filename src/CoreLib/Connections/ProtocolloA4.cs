@@ -183,12 +183,16 @@ namespace CoreLib.Connections
             protected ProtocolloA4 pa4;
             protected int timeout;
             protected volatile bool annullata;
+            protected Action<int> onProgress;
+            protected Action<string> onError;
             SynchronizationContext contesto;
 
-            protected void Avvia(ProtocolloA4 pa4, int timeout, bool sincrona)
+            protected void Avvia(ProtocolloA4 pa4, int timeout, bool sincrona, Action<int> onProgress, Action<string> onError)
             {
                 this.pa4 = pa4;
                 this.timeout = timeout;
+                this.onProgress = onProgress;
+                this.onError = onError;
                 if (sincrona)
                 {
                     Esegui();
@@ -228,7 +232,7 @@ namespace CoreLib.Connections
 
             byte[] richiesta;
             OnEnded onEnded;
-            OnError onError;
+            OnError onErrore;
 
             public StabilisciConnessione_Async(int codiceCliente, int idCentrale, int versioneEE, int codiceAccesso, int codiceProgrammazione,
                 ProtocolloA4 pa4, int timeout, OnEnded onEnded, OnError onError)
@@ -236,8 +240,8 @@ namespace CoreLib.Connections
                 richiesta = Unisci(BitConverter.GetBytes(codiceCliente), BitConverter.GetBytes(idCentrale), BitConverter.GetBytes(versioneEE),
                     BitConverter.GetBytes(codiceAccesso), BitConverter.GetBytes(codiceProgrammazione));
                 this.onEnded = onEnded;
-                this.onError = onError;
-                Avvia(pa4, timeout, false);
+                onErrore = onError;
+                Avvia(pa4, timeout, false, null, null);
             }
 
             protected override void Esegui()
@@ -255,7 +259,7 @@ namespace CoreLib.Connections
                 if (esito == 1)
                     Notifica(onEnded);
                 else
-                    Notifica(onError, esito);
+                    Notifica(onErrore, esito);
             }
         }
 
@@ -264,17 +268,13 @@ namespace CoreLib.Connections
         /// </summary>
         public class RequestCRCList : OperazioneA4
         {
-            Action<int> onProgress;
             Action<Dictionary<ushort, ushort>, ReciveStatus> onEnd;
-            Action<string> onError;
 
             public RequestCRCList(ProtocolloA4 pa4, int timeout, bool sincrona, Action<int> onProgress,
                 Action<Dictionary<ushort, ushort>, ReciveStatus> onEnd, Action<string> onError)
             {
-                this.onProgress = onProgress;
                 this.onEnd = onEnd;
-                this.onError = onError;
-                Avvia(pa4, timeout, sincrona);
+                Avvia(pa4, timeout, sincrona, onProgress, onError);
             }
 
             protected override void Esegui()
@@ -303,9 +303,7 @@ namespace CoreLib.Connections
         public class ReciveData : OperazioneA4
         {
             Dictionary<int, int> aree;
-            Action<int> onProgress;
             Action<Dictionary<int, byte[]>, ReciveStatus> onEnd;
-            Action<string> onError;
             Dictionary<int, byte[]> dati = new Dictionary<int, byte[]>();
             ReciveStatus stato = ReciveStatus.S_ERRORE;
 
@@ -313,10 +311,8 @@ namespace CoreLib.Connections
                 Action<Dictionary<int, byte[]>, ReciveStatus> onEnd, Action<string> onError)
             {
                 aree = list;
-                this.onProgress = onProgress;
                 this.onEnd = onEnd;
-                this.onError = onError;
-                Avvia(pa4, timeout, sincrona);
+                Avvia(pa4, timeout, sincrona, onProgress, onError);
             }
 
             protected override void Esegui()
@@ -370,9 +366,7 @@ namespace CoreLib.Connections
         public class SendData : OperazioneA4
         {
             Dictionary<int, byte[]> pacchetti;
-            Action<int> onProgress;
             Action<Dictionary<int, int>, ReciveStatus> onEnd;
-            Action<string> onError;
             Dictionary<int, int> non_ack = new Dictionary<int, int>();
             ReciveStatus stato = ReciveStatus.S_ERRORE;
 
@@ -380,10 +374,8 @@ namespace CoreLib.Connections
                 Action<Dictionary<int, int>, ReciveStatus> onEnd, Action<string> onError)
             {
                 pacchetti = list;
-                this.onProgress = onProgress;
                 this.onEnd = onEnd;
-                this.onError = onError;
-                Avvia(pa4, timeout, sincrona);
+                Avvia(pa4, timeout, sincrona, onProgress, onError);
             }
 
             protected override void Esegui()
