@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using CoreLib.Forms;
 using Xunit;
 using Zenlatro;
 using Zenlatro.Windows;
@@ -55,18 +57,34 @@ namespace Zenlatro.Tests
         }
 
         /// <summary>
-        /// Chiude i messaggi modali che il codice mostra (le finestre aperte diverse dalla principale)
+        /// Chiude le finestre modali che il codice mostra (le finestre aperte diverse dalla principale); se sono dati,
+        /// sceglie la centrale di prova alla porta, dà il file ai dialoghi dei file e risponde Sì alle domande col titolo conferma
         /// </summary>
-        protected static System.Windows.Forms.Timer ChiudiMessaggi(System.Collections.Generic.List<string> testi)
+        protected static System.Windows.Forms.Timer ChiudiMessaggi(System.Collections.Generic.List<string> testi,
+            int porta = 0, string file = null, string conferma = null)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
                 {
-                    if (f == ZenlatroClass.mainP) continue;
+                    if (f == ZenlatroClass.mainP || !f.Visible) continue;
                     testi.Add(f.Text);
-                    f.Close();
+                    ComboBox nomeFile = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.TabIndex == 1);
+                    if (f is FrmChooseConnection && porta > 0)
+                    {
+                        Campo<NumericUpDown>(f, "numPorta").Value = porta;
+                        Chiama(f, "btnOk_Click", null, EventArgs.Empty);
+                    }
+                    else if (file != null && nomeFile != null)
+                    {
+                        nomeFile.Text = file;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
+                    else if (f.Text == conferma)
+                        f.DialogResult = DialogResult.Yes;
+                    else
+                        f.Close();
                 }
             };
             timer.Start();

@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using CoreLib.Connections;
 using CoreLib.EEProm;
 using CoreLib.PopUp;
@@ -47,6 +51,21 @@ namespace Zenlatro.Tests
             Assert.True(gf.AggiungiFoniaPersonalizzata(dati, p => { }));
             Assert.Equal(6, prova.centrale.IntestazioneFonie[1]);
             Assert.Equal(dati, prova.centrale.FlashPersonalizzate.Skip(2048).Take(6000));
+        }
+
+        [Fact]
+        public void SenzaConnessioneLaFoniaNonSiCercaNellaCentrale()
+        {
+            CentraleDiProva prova = new CentraleDiProva();
+            string fonia = Path.GetFullPath("fonia_negata.ima");
+            File.WriteAllBytes(fonia, new byte[3000]);
+            ctrlFonie fonie = new ctrlFonie(new ZenlatroEEprom(117));
+            List<string> messaggi = new List<string>();
+            using (ChiudiMessaggi(messaggi, prova.porta, fonia))
+            {
+                Chiama(fonie, "btnAddFonia_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(new string[] { "Carica file audio", "Collegamento con la centrale", "Attenzione" }, messaggi);
         }
 
         [Fact]

@@ -242,7 +242,7 @@ namespace Zenlatro.Windows.Panels
             else return;
             //
             gf = new GestioneFonie(pa4);
-            EffettuaConnessione(pa4);
+            if (EffettuaConnessione(pa4) != 1) return;
             #endregion
             AddFoniaParam param = new AddFoniaParam();
             param.gf = gf;
@@ -398,7 +398,7 @@ namespace Zenlatro.Windows.Panels
             //
             gf = new GestioneFonie(pa4);
             //
-            EffettuaConnessione(pa4);
+            if (EffettuaConnessione(pa4) != 1) return;
             #endregion
             #region Cerco dove allocare la fonia
             byte nProg; byte[] intestazione;
@@ -563,7 +563,7 @@ namespace Zenlatro.Windows.Panels
             else return;
             //
             gf = new GestioneFonie(pa4);
-            EffettuaConnessione(pa4);
+            if (EffettuaConnessione(pa4) != 1) return;
             #endregion
 
             AddFoniaParam p = new AddFoniaParam();
