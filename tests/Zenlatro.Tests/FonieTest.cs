@@ -53,6 +53,14 @@ namespace Zenlatro.Tests
             Assert.Equal(dati, prova.centrale.FlashPersonalizzate.Skip(2048).Take(6000));
         }
 
+        static ZenlatroEEprom ConCodici()
+        {
+            ZenlatroEEprom ee = new ZenlatroEEprom(117);
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.access_code.cifre, "123456");
+            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.program_code.cifre, "654321");
+            return ee;
+        }
+
         [Fact]
         public void SenzaConnessioneLaFoniaNonSiCercaNellaCentrale()
         {
@@ -66,6 +74,21 @@ namespace Zenlatro.Tests
                 Chiama(fonie, "btnAddFonia_Click", null, EventArgs.Empty);
             }
             Assert.Equal(new string[] { "Carica file audio", "Collegamento con la centrale", "Attenzione" }, messaggi);
+        }
+
+        [Fact]
+        public void LaFlashDelleFoniePrincipaliScaricataFinisceNelFile()
+        {
+            CentraleDiProva prova = new CentraleDiProva();
+            for (int i = 0; i < prova.centrale.FlashPrincipale.Length; i++) prova.centrale.FlashPrincipale[i] = (byte)(i / 7);
+            string pcm = Path.GetFullPath("principali.pcm");
+            ctrlFonie fonie = new ctrlFonie(ConCodici());
+            List<string> messaggi = new List<string>();
+            using (ChiudiMessaggi(messaggi, prova.porta, pcm))
+            {
+                Chiama(fonie, "btnReadAllSys_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(prova.centrale.FlashPrincipale, File.ReadAllBytes(pcm));
         }
 
         [Fact]

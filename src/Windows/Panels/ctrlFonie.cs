@@ -584,6 +584,10 @@ namespace Zenlatro.Windows.Panels
             Cursor.Current = Cursors.Default;
             if (p.esito_ok)
             {
+                saveFileDialog.Reset();
+                saveFileDialog.Title = _TL("Memorizza file pcm");
+                saveFileDialog.Filter = "PCM files (*.pcm)|*.pcm";
+                if (saveFileDialog.ShowDialog() == DialogResult.OK) File.WriteAllBytes(saveFileDialog.FileName, p.data);
                 MessageBox.Show(_TL("Download completato"));
             }
             Disconnetti();
@@ -597,6 +601,7 @@ namespace Zenlatro.Windows.Panels
             int len = p.par2;
             byte[] fonia = gf.LetturaFlashFonie(p.tipoFonia, offset, len, onProgressDownloadFonia);
             p.data = fonia;
+            p.esito_ok = fonia != null;
         }
         private void onProgressDownloadFonia(int perc)
         {
