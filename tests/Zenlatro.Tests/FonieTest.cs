@@ -92,6 +92,26 @@ namespace Zenlatro.Tests
         }
 
         [Fact]
+        public void UnaFoniaNonInviataRestaDaInviare()
+        {
+            CentraleDiProva prova = new CentraleDiProva();
+            string fonia = Path.GetFullPath("fonia_da_inviare.ima");
+            File.WriteAllBytes(fonia, new byte[3000]);
+            ctrlFonie fonie = new ctrlFonie(ConCodici());
+            DataGridView dg = Campo<DataGridView>(fonie, "dgGest");
+            List<string> messaggi = new List<string>();
+            using (ChiudiMessaggi(messaggi, prova.porta, fonia, "Conferma"))
+            {
+                Chiama(fonie, "btnGestFonie_Click", null, EventArgs.Empty);
+                Chiama(fonie, "dgGest_CellContentClick", dg, new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(fonie, "dgc_dw").Index, dg.NewRowIndex));
+                Assert.Equal(2, dg.Rows.Count);
+                for (int i = 0; i < prova.centrale.IntestazioneFonie.Length; i++) prova.centrale.IntestazioneFonie[i] = 1;
+                Chiama(fonie, "btnSaveGest_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal(ctrlFonie.GestRowType.RowType.FILE_CARICATO, ((ctrlFonie.GestRowType)dg.Rows[0].Tag).rowType);
+        }
+
+        [Fact]
         public void FoniaDaTestoPronunciataDaEspeak()
         {
             FrmSpeech f = new FrmSpeech();

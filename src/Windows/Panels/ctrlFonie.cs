@@ -954,8 +954,11 @@ namespace Zenlatro.Windows.Panels
                         grpOp.Hide();
                         load_count++;
                         //
-                        g.rowType = GestRowType.RowType.IN_CENTRALE;
-                        dgGest[dgc_dw.Index, i].Value = Zenlatro.Properties.Resources.save_all;
+                        if (p.esito_ok)
+                        {
+                            g.rowType = GestRowType.RowType.IN_CENTRALE;
+                            dgGest[dgc_dw.Index, i].Value = Zenlatro.Properties.Resources.save_all;
+                        }
                         //
                         Application.DoEvents();
                     }
