@@ -112,6 +112,24 @@ namespace Zenlatro.Tests
         }
 
         [Fact]
+        public void AnnullaFermaLInvioPrimaDiChiudereLaConnessione()
+        {
+            CentraleDiProva prova = new CentraleDiProva();
+            ctrlFonie fonie = new ctrlFonie(ConCodici());
+            GestioneFonie gf = new GestioneFonie(prova.Accedi());
+            fonie.GetType().GetField("gf", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(fonie, gf);
+            BackgroundWorker invio = Campo<BackgroundWorker>(fonie, "bgw_write_principali");
+            ctrlFonie.AddFoniaParam param = new ctrlFonie.AddFoniaParam { gf = gf, data = new byte[4 * 1024 * 1024] };
+            invio.RunWorkerAsync(param);
+            Attendi(() => Campo<ProgressBar>(fonie, "pgBar").Value > 0);
+
+            Chiama(fonie, "btnAnnulla_Click", null, EventArgs.Empty);
+            Assert.False(invio.IsBusy);
+            Assert.False(gf.Pa4.isConnected());
+            Assert.False(param.esito_ok);
+        }
+
+        [Fact]
         public void FoniaDaTestoPronunciataDaEspeak()
         {
             FrmSpeech f = new FrmSpeech();

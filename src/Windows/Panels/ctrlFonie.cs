@@ -281,6 +281,7 @@ namespace Zenlatro.Windows.Panels
         }
         private void onProgressMainFonie(int perc)
         {
+            if (bgw_write_principali.CancellationPending) throw new OperationCanceledException();
             bgw_write_principali.ReportProgress(perc);
         }
         private void bgw_write_principali_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -487,6 +488,7 @@ namespace Zenlatro.Windows.Panels
         }
         private void onProgressAddFonia(int perc)
         {
+            if (bgw_add_fonia.CancellationPending) throw new OperationCanceledException();
             bgw_add_fonia.ReportProgress(perc);
         }
         private void bgw_add_fonia_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -605,6 +607,7 @@ namespace Zenlatro.Windows.Panels
         }
         private void onProgressDownloadFonia(int perc)
         {
+            if (bgw_download_fonie.CancellationPending) throw new OperationCanceledException();
             bgw_download_fonie.ReportProgress(perc);
         }
         private void bgw_download_fonie_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -823,6 +826,11 @@ namespace Zenlatro.Windows.Panels
             if (bgw_add_fonia.IsBusy) bgw_add_fonia.CancelAsync();
             if (bgw_write_principali.IsBusy) bgw_write_principali.CancelAsync();
             if (stabilisciConnessioneAsync != null) { stabilisciConnessioneAsync.AnnullaAsyncOp(); }
+            while (bgw_download_fonie.IsBusy || bgw_add_fonia.IsBusy || bgw_write_principali.IsBusy)
+            {
+                System.Threading.Thread.Sleep(100);
+                Application.DoEvents();
+            }
 
             grpOp.Hide();
             grpGest.Hide();
