@@ -333,8 +333,8 @@ namespace Zenlatro.Windows.Panels
                             pr.StartInfo.CreateNoWindow = true;
                             pr.Start();
                             pr.WaitForExit(30000);
-                            if (pr.ExitCode == 0 && File.Exists(file))
-                            { }
+                            if (pr.ExitCode != 0 || !File.Exists(file))
+                                throw new InvalidDataException();
                         }
                         catch
                         {
@@ -717,6 +717,8 @@ namespace Zenlatro.Windows.Panels
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 p.esito_ok = false;
             }
+            File.Delete(filename_temp);
+            File.Delete(Path.ChangeExtension(filename_temp, null));
 
 
             if (p.esito_ok)
