@@ -51,6 +51,18 @@ namespace Zenlatro.Tests
         }
 
         [Fact]
+        public void LInterfacciaDelNumeroArrivaNellaCentrale()
+        {
+            ProtocolloA4 pa4;
+            ctrlProgrammaEE pannello = Spot(out pa4);
+            Campo<ListBox>(pannello, "lstNTel").SelectedIndex = 1;
+            Campo<ComboBox>(pannello, "cmbNtelInter").SelectedIndex = 1;
+            Assert.Equal(0x1F, ee.param_num[1].protocollo.ToInt());
+
+            Attendi(() => prova.centrale.Eeprom.param_num[1].protocollo.ToInt() == 0x1F);
+        }
+
+        [Fact]
         public void SenzaCentraleLaModificaRestaSegnata()
         {
             ProtocolloA4 pa4;

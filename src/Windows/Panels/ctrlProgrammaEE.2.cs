@@ -136,6 +136,11 @@ namespace Zenlatro.Windows.Panels
             BITMAP8 basso_bit = (BITMAP8)(new BITMAP8().FromInt(basso));
             b_reg.CopyFrom(b_reg.GetAND(new BITMAP8().FromInt(0x0F)));
             b_reg.CopyFrom(b_reg.GetOR(basso_bit));
+            if (monitor_mode)
+            {
+                AddToSync(b_reg, cmbNtelInter);
+                cmbNtelInter.ForeColor = color_modify;
+            }
         }
 
         void lstLinee_SelectedIndexChanged(object sender, EventArgs e)
