@@ -449,9 +449,9 @@ namespace Zenlatro.Windows.Panels
 
     private void FillDataGridChekBox(DataGridView dgv, int numeroColonna, BITMAP_N bitmap)
     {
-      BITMAP_N[] flag = new BITMAP_N[bitmap.ByteCount];
+      BITMAP_N[] flag = new BITMAP_N[bitmap.ByteCount * 8];
 
-      for (int i = 0; i < bitmap.ByteCount; i++)
+      for (int i = 0; i < bitmap.ByteCount * 8; i++)
       {
         flag[i] = new BITMAP_N(bitmap.ByteCount * 8);
         flag[i].SetAt(i, true);
