@@ -539,7 +539,7 @@ namespace Zenlatro.Windows.Panels
                 num = (n_val << shift_left);
 
                 if (mask != 0xffff)
-                    n_val = n_val & mask;
+                    num = num & mask;
 
                 num = new BITMAP_N(bitmap.ByteCount * 8) { IntValue = num }.IntValue;
                 BITMAP_N cancella = new BITMAP_N(bitmap.ByteCount * 8);
@@ -658,7 +658,7 @@ namespace Zenlatro.Windows.Panels
                 text.Text = new_text_2;
             }
 
-            if (monitor_mode)
+            if (monitor_mode && bitmaps != null)
             {
                 foreach (BITMAP8 bitmap in bitmaps)
                     AddToSync(bitmap, text);
