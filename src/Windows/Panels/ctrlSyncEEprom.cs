@@ -177,7 +177,7 @@ namespace Zenlatro.Windows.Panels
             }
 
             bool esitoOK = errore == 1;
-            if (esitoConnessione == -6) esitoOK = true;
+            if (errore == -6) esitoOK = true;
 
             SetStatusString(row_id_connette, esitoOK);
 
@@ -352,7 +352,7 @@ namespace Zenlatro.Windows.Panels
         {
             if (currentOp == SyncOperations.DOWNLOAD)
             {
-                if (result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
+                if (result != null && result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
                 {
                     SetStatusString(row_getcrc, true);
                     crc_list = result;
@@ -370,8 +370,8 @@ namespace Zenlatro.Windows.Panels
             }
             else if (currentOp == SyncOperations.UPLOAD)
             {
-                Console.WriteLine("Lette " + result.Count + " coppie segmento/crc");
-                if (result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
+                Console.WriteLine("Lette " + (result != null ? result.Count : 0) + " coppie segmento/crc");
+                if (result != null && result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
                 {
                     SetStatusString(row_getcrc, true);
                     crc_list = result;
@@ -387,7 +387,7 @@ namespace Zenlatro.Windows.Panels
             }
             else if (currentOp == SyncOperations.ONLINE)
             {
-                if (result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
+                if (result != null && result.Count == current_eeprom.NumeroSegmenti(pa4.DimensioneSegmento))
                 {
                     SetStatusString(row_getcrc, true);
                     crc_list = result;
@@ -495,6 +495,8 @@ namespace Zenlatro.Windows.Panels
 
                  InvokeEvent(TipoEvento.SPOT_READY);
              }
+             else
+                 SafeCloseConnection();
         }
         private void OnRequestData_Error(string descrizione_errore)
         {
