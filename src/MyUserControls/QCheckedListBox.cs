@@ -49,6 +49,7 @@ namespace Zenlatro.MyUserControls {
 	  
 	  Brush br = new SolidBrush(e.ForeColor); 
 	  if (ht_colore_riga.ContainsKey(e.Index)==true) {
+	  	br.Dispose();
 	  	br = ht_colore_riga[e.Index];
 	  }
 
@@ -91,6 +92,8 @@ namespace Zenlatro.MyUserControls {
       if ((e.Index>=0) && (e.Index<this.Items.Count)) {
       	e.Graphics.DrawString(this.Items[e.Index].ToString(), fs2, br, cbRectangle.Right, e.Bounds.Y);	
       }
+      fs2.Dispose();
+      if (ht_colore_riga.ContainsKey(e.Index)==false) br.Dispose();
       
     }
   }

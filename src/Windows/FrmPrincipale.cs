@@ -84,6 +84,7 @@ namespace Zenlatro.Windows
             FrmChooseConnection fp = new FrmChooseConnection(this);
             GestoreSkin.ApplyToForm(fp);
             fp.ShowDialog();
+            fp.Dispose();
             if (!fp.premuto_ok) return;
             ctrlSyncEEprom sync = new ctrlSyncEEprom(operazione, current_eeprom, new ProtocolloA4(fp.Connection, ZenlatroClass.A4_ZENLATRO_DEST));
             sync.SetEvent(OnSync);

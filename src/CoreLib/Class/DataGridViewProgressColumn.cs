@@ -30,6 +30,7 @@ namespace CoreLib.Class
             graphics.FillRectangle(Brushes.LimeGreen, cellBounds.X + 2, cellBounds.Y + 3, (cellBounds.Width - 5) * percentuale / 100, cellBounds.Height - 7);
             StringFormat centrato = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             graphics.DrawString(percentuale + "%", cellStyle.Font, Brushes.Black, cellBounds, centrato);
+            centrato.Dispose();
         }
     }
 }
