@@ -38,10 +38,7 @@ namespace Zenlatro.Tests
             byte[] dati = File.ReadAllBytes(ima);
             Assert.Equal(6000, dati.Length);
 
-            ZenlatroEEprom ee = new ZenlatroEEprom(117);
-            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.access_code.cifre, "123456");
-            BITMAP8.SetCrossNibbleNumericAnd_A_F_String(ee.program_code.cifre, "654321");
-            ctrlFonie fonie = new ctrlFonie(ee);
+            ctrlFonie fonie = new ctrlFonie(ConCodici());
             ProtocolloA4 pa4 = prova.Collegamento();
             pa4.NoTimeout = true;
             GestioneFonie gf = new GestioneFonie(pa4);
