@@ -68,7 +68,7 @@ namespace Zenlatro.Tests
             Assert.Equal(new byte[] { 0x30, 0x13, 0x32, 0xF4, 0, 0, 0, 0 }, ee.ToByteArray().Skip(ee.GetOffset(ee.tel_number[5][0])).Take(8));
 
             C<ListBox>("lstNTel").SelectedIndex = 1;
-            C<ComboBox>("cmbNetlProto").SelectedIndex = 2;
+            C<ComboBox>("cmbNtelProto").SelectedIndex = 2;
             C<ComboBox>("cmbNtelInter").SelectedIndex = 1;
             Assert.Equal(0x12, Byte(ee.param_num[1].protocollo));
             C<CheckBox>("chkTelProfAssIng2").Checked = true;

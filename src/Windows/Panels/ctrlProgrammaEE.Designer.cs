@@ -50,7 +50,7 @@ namespace Zenlatro.Windows.Panels
             this.label51 = new System.Windows.Forms.Label();
             this.cmbNtelInter = new System.Windows.Forms.ComboBox();
             this.label73 = new System.Windows.Forms.Label();
-            this.cmbNetlProto = new System.Windows.Forms.ComboBox();
+            this.cmbNtelProto = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.txtTelAccount = new System.Windows.Forms.TextBox();
             this.chkTelProfAssIng1 = new System.Windows.Forms.CheckBox();
@@ -555,7 +555,7 @@ namespace Zenlatro.Windows.Panels
             this.grpTelParam.Controls.Add(this.label51);
             this.grpTelParam.Controls.Add(this.cmbNtelInter);
             this.grpTelParam.Controls.Add(this.label73);
-            this.grpTelParam.Controls.Add(this.cmbNetlProto);
+            this.grpTelParam.Controls.Add(this.cmbNtelProto);
             this.grpTelParam.Controls.Add(this.label4);
             this.grpTelParam.Controls.Add(this.txtTelAccount);
             this.grpTelParam.Controls.Add(this.chkTelProfAssIng1);
@@ -612,13 +612,13 @@ namespace Zenlatro.Windows.Panels
             this.label73.TabIndex = 4;
             this.label73.Text = "Protocollo";
             // 
-            // cmbNetlProto
+            // cmbNtelProto
             // 
-            this.cmbNetlProto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbNetlProto.Location = new System.Drawing.Point(130, 76);
-            this.cmbNetlProto.Name = "cmbNetlProto";
-            this.cmbNetlProto.Size = new System.Drawing.Size(180, 21);
-            this.cmbNetlProto.TabIndex = 5;
+            this.cmbNtelProto.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbNtelProto.Location = new System.Drawing.Point(130, 76);
+            this.cmbNtelProto.Name = "cmbNtelProto";
+            this.cmbNtelProto.Size = new System.Drawing.Size(180, 21);
+            this.cmbNtelProto.TabIndex = 5;
             // 
             // label4
             // 

@@ -45,11 +45,11 @@ namespace Zenlatro.Windows.Panels
                         FillCheckBox(chkTelProfAssIng5, bitmap.zone_dialer, 4);
                     }
 
-                    gestEventi.UnSet_SelectedIndexChanged(cmbNetlProto);
+                    gestEventi.UnSet_SelectedIndexChanged(cmbNtelProto);
                     gestEventi.UnSet_SelectedIndexChanged(cmbNtelInter);
 
                     cmbNtelInter.DropDownStyle = ComboBoxStyle.DropDownList;
-                    cmbNetlProto.DropDownStyle = ComboBoxStyle.DropDownList;
+                    cmbNtelProto.DropDownStyle = ComboBoxStyle.DropDownList;
 
                     if (cmbNtelInter.Items.Count == 0)
                     {
@@ -58,32 +58,32 @@ namespace Zenlatro.Windows.Panels
                             cmbNtelInter.Items.Add(new CmbItem(bitm.ToInt(), bitm.Descrizione));
                         }
                     }
-                    if (cmbNetlProto.Items.Count == 0)
+                    if (cmbNtelProto.Items.Count == 0)
                     {
                         foreach (BITMAP_N bitm in bitmap.FLAG_PROTOCOLLI)
                         {
-                            cmbNetlProto.Items.Add(new CmbItem(bitm.ToInt(), bitm.Descrizione));
+                            cmbNtelProto.Items.Add(new CmbItem(bitm.ToInt(), bitm.Descrizione));
                         }
                     }
 
-                    int protocollo = (((BITMAP_N)bitmap.protocollo).ToInt() & 0xF0) >> 4;
-                    int doppler = (((BITMAP_N)bitmap.protocollo).ToInt() & 0x0F);
+                    int interfaccia = (((BITMAP_N)bitmap.protocollo).ToInt() & 0xF0) >> 4;
+                    int protocollo = (((BITMAP_N)bitmap.protocollo).ToInt() & 0x0F);
 
-                    cmbNetlProto.SelectedIndex = -1;
-                    foreach (CmbItem item in cmbNetlProto.Items)
+                    cmbNtelProto.SelectedIndex = -1;
+                    foreach (CmbItem item in cmbNtelProto.Items)
                     {
-                        if ((int)item.chiave == doppler) cmbNetlProto.SelectedItem = item;
+                        if ((int)item.chiave == protocollo) cmbNtelProto.SelectedItem = item;
                     }
                     cmbNtelInter.SelectedIndex = -1;
                     foreach (CmbItem item in cmbNtelInter.Items)
                     {
-                        if ((int)item.chiave == protocollo) cmbNtelInter.SelectedItem = item;
+                        if ((int)item.chiave == interfaccia) cmbNtelInter.SelectedItem = item;
                     }
 
-                    gestEventi.AddParametro(cmbNetlProto, "BITMAP", bitmap.protocollo);
+                    gestEventi.AddParametro(cmbNtelProto, "BITMAP", bitmap.protocollo);
                     gestEventi.AddParametro(cmbNtelInter, "BITMAP", bitmap.protocollo);
 
-                    gestEventi.Set_SelectedIndexChanged(cmbNetlProto, cmbNetlProto_SelectedIndexChanged);
+                    gestEventi.Set_SelectedIndexChanged(cmbNtelProto, cmbNtelProto_SelectedIndexChanged);
                     gestEventi.Set_SelectedIndexChanged(cmbNtelInter, cmbNtelInter_SelectedIndexChanged);
 
                     cmbNtelInter.Enabled = (numero_NTEL < 2);
@@ -116,17 +116,17 @@ namespace Zenlatro.Windows.Panels
                 }
             }
         }
-        void cmbNetlProto_SelectedIndexChanged(object sender, EventArgs e)
+        void cmbNtelProto_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BITMAP8 b_reg = (BITMAP8)gestEventi.GetParametro(cmbNetlProto, "BITMAP", new BITMAP8());
-            int alto = ((int)((CmbItem)cmbNetlProto.SelectedItem).chiave) & 0x0F;
+            BITMAP8 b_reg = (BITMAP8)gestEventi.GetParametro(cmbNtelProto, "BITMAP", new BITMAP8());
+            int alto = ((int)((CmbItem)cmbNtelProto.SelectedItem).chiave) & 0x0F;
             BITMAP8 alto_bit = (BITMAP8)(new BITMAP8().FromInt(alto));
             b_reg.CopyFrom(b_reg.GetAND(new BITMAP8().FromInt(0xF0)));
             b_reg.CopyFrom(b_reg.GetOR(alto_bit));
             if (monitor_mode)
             {
-                AddToSync(b_reg, cmbNetlProto);
-                cmbNetlProto.ForeColor = color_modify;
+                AddToSync(b_reg, cmbNtelProto);
+                cmbNtelProto.ForeColor = color_modify;
             }
         }
         void cmbNtelInter_SelectedIndexChanged(object sender, EventArgs e)

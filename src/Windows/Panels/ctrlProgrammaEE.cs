@@ -71,7 +71,7 @@ namespace Zenlatro.Windows.Panels
         private NumericUpDown numNTelTentativi;
         private Label label71;
         private Label label73;
-        private ComboBox cmbNetlProto;
+        private ComboBox cmbNtelProto;
         private Label label70;
         private TextBox txtNumTelNTel;
         private TabPageEX tabPageTelOpzioni;
@@ -270,7 +270,7 @@ namespace Zenlatro.Windows.Panels
         {
             this.eeprom = eeprom;
             InitializeComponent();
-            TransalteSubQTime(this);
+            TranslateSubQTime(this);
             monitor_mode = false;
             Cursor.Current = Cursors.WaitCursor;
             allow_load = true;
@@ -288,7 +288,7 @@ namespace Zenlatro.Windows.Panels
             return ZenlatroClass.mainP.GestoreLingua.GetStaticTranslation(s);
         }
 
-        private void TransalteSubQTime(Control c)
+        private void TranslateSubQTime(Control c)
         {
             if (c is QTime)
             {
@@ -297,7 +297,7 @@ namespace Zenlatro.Windows.Panels
             }
             foreach (Control cc in c.Controls)
             {
-                TransalteSubQTime(cc);
+                TranslateSubQTime(cc);
             }
         }
 
