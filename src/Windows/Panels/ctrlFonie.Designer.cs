@@ -51,7 +51,7 @@ namespace Zenlatro.Windows.Panels
             this.bgw_write_principali = new System.ComponentModel.BackgroundWorker();
             this.grpGest = new System.Windows.Forms.GroupBox();
             this.btnSaveGest = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnEliminaTutte = new System.Windows.Forms.Button();
             this.dgGest = new System.Windows.Forms.DataGridView();
             this.dgc_nf = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dgc_desc = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -68,7 +68,7 @@ namespace Zenlatro.Windows.Panels
             this.btnAnnulla = new System.Windows.Forms.Button();
             this.tmr_ask_alive = new System.Windows.Forms.Timer(this.components);
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
-            this.btnSpeeck = new System.Windows.Forms.Button();
+            this.btnSpeech = new System.Windows.Forms.Button();
             this.btnRecSound = new System.Windows.Forms.Button();
             this.lblDownload35 = new System.Windows.Forms.LinkLabel();
             this.btnShowCodici = new System.Windows.Forms.Button();
@@ -168,7 +168,7 @@ namespace Zenlatro.Windows.Panels
             this.grpGest.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.grpGest.Controls.Add(this.btnSaveGest);
-            this.grpGest.Controls.Add(this.button1);
+            this.grpGest.Controls.Add(this.btnEliminaTutte);
             this.grpGest.Controls.Add(this.dgGest);
             this.grpGest.Location = new System.Drawing.Point(9, 125);
             this.grpGest.Name = "grpGest";
@@ -191,19 +191,19 @@ namespace Zenlatro.Windows.Panels
             this.btnSaveGest.UseVisualStyleBackColor = true;
             this.btnSaveGest.Click += new System.EventHandler(this.btnSaveGest_Click);
             // 
-            // button1
+            // btnEliminaTutte
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.button1.Image = global::Zenlatro.Properties.Resources.cancel;
-            this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button1.Location = new System.Drawing.Point(6, 440);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(138, 28);
-            this.button1.TabIndex = 10;
-            this.button1.Text = "Elimina TUTTE";
-            this.button1.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnEliminaTutte.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnEliminaTutte.Image = global::Zenlatro.Properties.Resources.cancel;
+            this.btnEliminaTutte.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnEliminaTutte.Location = new System.Drawing.Point(6, 440);
+            this.btnEliminaTutte.Name = "btnEliminaTutte";
+            this.btnEliminaTutte.Size = new System.Drawing.Size(138, 28);
+            this.btnEliminaTutte.TabIndex = 10;
+            this.btnEliminaTutte.Text = "Elimina TUTTE";
+            this.btnEliminaTutte.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnEliminaTutte.UseVisualStyleBackColor = true;
+            this.btnEliminaTutte.Click += new System.EventHandler(this.btnEliminaTutte_Click);
             // 
             // dgGest
             // 
@@ -355,20 +355,20 @@ namespace Zenlatro.Windows.Panels
             this.tmr_ask_alive.Interval = 15000;
             this.tmr_ask_alive.Tick += new System.EventHandler(this.tmr_ask_alive_Tick);
             // 
-            // btnSpeeck
+            // btnSpeech
             // 
-            this.btnSpeeck.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSpeeck.Image = global::Zenlatro.Properties.Resources.package_editors;
-            this.btnSpeeck.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.btnSpeeck.Location = new System.Drawing.Point(636, 489);
-            this.btnSpeeck.Name = "btnSpeeck";
-            this.btnSpeeck.Size = new System.Drawing.Size(155, 54);
-            this.btnSpeeck.TabIndex = 20;
-            this.btnSpeeck.Text = "Crea Fonia";
-            this.btnSpeeck.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.btnSpeeck.UseVisualStyleBackColor = true;
-            this.btnSpeeck.Visible = false;
-            this.btnSpeeck.Click += new System.EventHandler(this.btnSpeeck_Click);
+            this.btnSpeech.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSpeech.Image = global::Zenlatro.Properties.Resources.package_editors;
+            this.btnSpeech.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.btnSpeech.Location = new System.Drawing.Point(636, 489);
+            this.btnSpeech.Name = "btnSpeech";
+            this.btnSpeech.Size = new System.Drawing.Size(155, 54);
+            this.btnSpeech.TabIndex = 20;
+            this.btnSpeech.Text = "Crea Fonia";
+            this.btnSpeech.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.btnSpeech.UseVisualStyleBackColor = true;
+            this.btnSpeech.Visible = false;
+            this.btnSpeech.Click += new System.EventHandler(this.btnSpeech_Click);
             // 
             // btnRecSound
             // 
@@ -406,7 +406,7 @@ namespace Zenlatro.Windows.Panels
             this.btnShowCodici.TabIndex = 22;
             this.btnShowCodici.Text = "Mostra Codici";
             this.btnShowCodici.UseVisualStyleBackColor = true;
-            this.btnShowCodici.Click += new System.EventHandler(this.button2_Click);
+            this.btnShowCodici.Click += new System.EventHandler(this.btnShowCodici_Click);
             // 
             // ctrlFonie
             // 
@@ -414,7 +414,7 @@ namespace Zenlatro.Windows.Panels
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.btnShowCodici);
             this.Controls.Add(this.lblDownload35);
-            this.Controls.Add(this.btnSpeeck);
+            this.Controls.Add(this.btnSpeech);
             this.Controls.Add(this.btnRecSound);
             this.Controls.Add(this.grpOp);
             this.Controls.Add(this.grpCodici);
@@ -450,7 +450,7 @@ namespace Zenlatro.Windows.Panels
         private System.ComponentModel.BackgroundWorker bgw_download_fonie;
         private System.Windows.Forms.Button btnReadAllSys;
         private System.Windows.Forms.Button btnAnnulla;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnEliminaTutte;
         private System.Windows.Forms.GroupBox grpCodici;
         private System.Windows.Forms.TextBox txtCodiceAcc;
         private System.Windows.Forms.Label label1;
@@ -461,7 +461,7 @@ namespace Zenlatro.Windows.Panels
         private System.Windows.Forms.Timer tmr_ask_alive;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.Button btnRecSound;
-        private System.Windows.Forms.Button btnSpeeck;
+        private System.Windows.Forms.Button btnSpeech;
         private System.Windows.Forms.LinkLabel lblDownload35;
         private DataGridView dgGest;
         private Button btnSaveGest;

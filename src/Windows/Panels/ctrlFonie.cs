@@ -54,7 +54,7 @@ namespace Zenlatro.Windows.Panels
                 string sysFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
                 if (Directory.Exists(sysFolder + "\\..\\Microsoft.NET\\Framework\\v3.5"))
                 {
-                    btnSpeeck.Show();
+                    btnSpeech.Show();
                 }
                 else
                 {
@@ -570,8 +570,8 @@ namespace Zenlatro.Windows.Panels
 
             AddFoniaParam p = new AddFoniaParam();
             p.gf = gf;
-            p.par1 = 0;
-            p.par2 = 4 * 1024 * 1024;
+            p.offset = 0;
+            p.lunghezza = 4 * 1024 * 1024;
             p.tipoFonia = GestioneFonie.TipoFonia.PRINCIPALE;
             bgw_download_fonie.RunWorkerAsync(p);
 
@@ -599,8 +599,8 @@ namespace Zenlatro.Windows.Panels
             AddFoniaParam p = (AddFoniaParam)e.Argument;
             p.data = null;
             GestioneFonie gf = p.gf;
-            int offset = p.par1;
-            int len = p.par2;
+            int offset = p.offset;
+            int len = p.lunghezza;
             byte[] fonia = gf.LetturaFlashFonie(p.tipoFonia, offset, len, onProgressDownloadFonia);
             p.data = fonia;
             p.esito_ok = fonia != null;
@@ -650,8 +650,8 @@ namespace Zenlatro.Windows.Panels
             #region Invio comandi con invio filesize = 0
             AddFoniaParam p = new AddFoniaParam();
             p.gf = this.gf;
-            p.par1 = offset;
-            p.par2 = len;
+            p.offset = offset;
+            p.lunghezza = len;
             p.tipoFonia = GestioneFonie.TipoFonia.CENTRALE;
             bgw_download_fonie.RunWorkerAsync(p);
             #endregion
@@ -734,7 +734,7 @@ namespace Zenlatro.Windows.Panels
         }
         #endregion
         #region Eliminazione fonie grpGest
-        private void button1_Click(object sender, EventArgs e)
+        private void btnEliminaTutte_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show(_TL("Confermare l'eliminazione di tutte le fonie personalizzate?"),
                                 _TL("Conferma eliminazione"),
@@ -877,7 +877,7 @@ namespace Zenlatro.Windows.Panels
             { }
         }
 
-        private void btnSpeeck_Click(object sender, EventArgs e)
+        private void btnSpeech_Click(object sender, EventArgs e)
         {
             FrmSpeech f = new FrmSpeech();
             ZenlatroClass.mainP.GestoreSkin.ApplyToForm(f);
@@ -1056,8 +1056,8 @@ namespace Zenlatro.Windows.Panels
         {
             public GestioneFonie gf;
             public byte[] data;       //dati x invio
-            public int par1;        //offset se si richiede lettura
-            public int par2;        //Lunghezza x lettura
+            public int offset;        //offset se si richiede lettura
+            public int lunghezza;        //Lunghezza x lettura
             public int par3;
             public bool esito_ok;
 
@@ -1169,7 +1169,7 @@ namespace Zenlatro.Windows.Panels
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void btnShowCodici_Click(object sender, EventArgs e)
         {
             grpCodici.Show();
             btnShowCodici.Hide();

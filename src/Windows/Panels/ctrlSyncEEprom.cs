@@ -65,7 +65,7 @@ namespace Zenlatro.Windows.Panels
         {
             Init(operation, current_eeprom);
             this.pa4 = pa4;
-            this.pa4.GetConnection().SetEvent(new IConnectable.OnProgress(OnConnectEven));
+            this.pa4.GetConnection().SetEvent(new IConnectable.OnProgress(OnConnectEvent));
         }
         void Init(SyncOperations operation, Zenlatro.EEprom.ZenlatroEEprom current_eeprom)
         {
@@ -211,7 +211,7 @@ namespace Zenlatro.Windows.Panels
            
             row_getcrc = AddRowToDataGrid(_TL("Richiesta CRC segmenti EEPROM..."));
             reqCRC = new ProtocolloA4.RequestCRCList(pa4, 60000, false,
-                OnRequestCRC_Progess, OnRequestCRC_End, OnRequestCRC_Error);
+                OnRequestCRC_Progress, OnRequestCRC_End, OnRequestCRC_Error);
         }
         private void DownloadEEprom_STEP2()
         {
@@ -241,14 +241,14 @@ namespace Zenlatro.Windows.Panels
             reciveD = new ProtocolloA4.ReciveData(pa4, pa4.GetConnection().ReceiveTimeout,
                 false,
                 list,
-                OnRequestData_Progess, OnRequestData_End, OnRequestData_Error);
+                OnRequestData_Progress, OnRequestData_End, OnRequestData_Error);
         }
         private void DownLoadFullEEprom()
         {
             row_read_bchunk = AddRowToDataGrid(_TL("Lettura EEProm centrale [tutti i segmenti]"));
             reciveE = new ProtocolloA4.ReciveEEprom(pa4, pa4.GetConnection().ReceiveTimeout,
                 false,
-                OnRequestData_Progess, OnRequestData_End, OnRequestData_Error);
+                OnRequestData_Progress, OnRequestData_End, OnRequestData_Error);
         }
         private void UploadEEprom_STEP2()
         {
@@ -327,7 +327,7 @@ namespace Zenlatro.Windows.Panels
             sendD = new ProtocolloA4.SendData(pa4, pa4.GetConnection().ReceiveTimeout,
                 false,
                 list,
-                OnSendData_Progess, OnSendData_End, OnSendData_Error);
+                OnSendData_Progress, OnSendData_End, OnSendData_Error);
             
         }
         private void onErroreConnessione(int tipoErrore)
@@ -338,7 +338,7 @@ namespace Zenlatro.Windows.Panels
         {
             esitoConnessione = 1;
         }
-        private void OnRequestCRC_Progess(int numSeg_recived)
+        private void OnRequestCRC_Progress(int numSeg_recived)
         {
             if (pa4.DimensioneSegmento > 0)
             {
@@ -402,7 +402,7 @@ namespace Zenlatro.Windows.Panels
                 }              
             }
         }
-        private void OnConnectEven(IConnectable.TipoEvento t)
+        private void OnConnectEvent(IConnectable.TipoEvento t)
         {
             lock (lst_eventi_conn)
             {
@@ -417,7 +417,7 @@ namespace Zenlatro.Windows.Panels
             SetStatusString(row_getcrc, false);
             SafeCloseConnection();
         }
-        private void OnRequestData_Progess(int percentuale_invio)
+        private void OnRequestData_Progress(int percentuale_invio)
         {
             SetProgressBar(row_read_bchunk, percentuale_invio);
         }
@@ -504,7 +504,7 @@ namespace Zenlatro.Windows.Panels
             SetStatusString(row_read_bchunk, false);
         }
 
-        private void OnSendData_Progess(int percentuale_invio)
+        private void OnSendData_Progress(int percentuale_invio)
         {
             SetProgressBar(row_read_bchunk, percentuale_invio);
         }
@@ -718,7 +718,7 @@ namespace Zenlatro.Windows.Panels
         {
             BITMAP8.SetCrossNibbleNumericAnd_A_F_String(current_eeprom.program_code.cifre, txtCodiceProg.Text);
         }
-        private void button1_Click(object sender, EventArgs e)
+        private void btnShowCode_Click(object sender, EventArgs e)
         {
             grpCodici.Show();
             btnShowCode.Hide();
@@ -977,7 +977,7 @@ namespace Zenlatro.Windows.Panels
             this.btnShowCode.TabIndex = 17;
             this.btnShowCode.Text = "Modifica codici...";
             this.btnShowCode.UseVisualStyleBackColor = true;
-            this.btnShowCode.Click += new System.EventHandler(this.button1_Click);
+            this.btnShowCode.Click += new System.EventHandler(this.btnShowCode_Click);
             // 
             // chkOverrideUserData
             // 
