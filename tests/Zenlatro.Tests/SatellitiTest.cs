@@ -46,9 +46,9 @@ namespace Zenlatro.Tests
             try
             {
                 ZenlatroClass.IDCentrale = 111;
-                Assert.Equal(36, new TIPO_SAT_CENATRALE().GetMorsettiAbilitati().Length);
+                Assert.Equal(36, new TIPO_SAT_CENTRALE().GetMorsettiAbilitati().Length);
                 ZenlatroClass.IDCentrale = 100;
-                int[] morsetti = new TIPO_SAT_CENATRALE().GetMorsettiAbilitati();
+                int[] morsetti = new TIPO_SAT_CENTRALE().GetMorsettiAbilitati();
                 Assert.Equal(28, morsetti.Length);
                 Assert.DoesNotContain(7, morsetti);
                 Assert.DoesNotContain(20, morsetti);

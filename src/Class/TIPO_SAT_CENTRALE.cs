@@ -2,9 +2,9 @@ using Zenlatro.Class;
 
 namespace Zenlatro.Class
 {
-    public class TIPO_SAT_CENATRALE : Satellite
+    public class TIPO_SAT_CENTRALE : Satellite
     {
-        public TIPO_SAT_CENATRALE()
+        public TIPO_SAT_CENTRALE()
         {
             this.nome = _TL("CENTRALE");
             this.idSat = -1;//Non avremo mai un satellite di tipo centrale perchè di centrali ce n'è solo una
