@@ -96,7 +96,6 @@ namespace Zenlatro.EEprom
 			this.Append(cs_gen_h);
 			this.Append(cs_gen_l);
 			InitAlias();
-			int k = this.ByteCount;
 		}
 	}
 }

@@ -300,8 +300,6 @@ namespace Zenlatro.EEprom
             Append(cs_gen_l);
 
             InitAlias();
-
-            int len = ByteCount;
         }
 
         protected void InitAlias()

@@ -274,10 +274,8 @@ namespace Zenlatro.Windows.Panels
         private void bgw_write_principali_DoWork(object sender, DoWorkEventArgs e)
         {
             AddFoniaParam param = (AddFoniaParam)e.Argument;
-            GestioneFonie gf = param.gf;
-            byte[] pcmData = param.data;
-            gf.ClearAllFoniePrincipali();
-            param.esito_ok = gf.InviaFoniePrincipali(pcmData, onProgressMainFonie);
+            param.gf.ClearAllFoniePrincipali();
+            param.esito_ok = param.gf.InviaFoniePrincipali(param.data, onProgressMainFonie);
         }
         private void onProgressMainFonie(int perc)
         {
@@ -482,9 +480,7 @@ namespace Zenlatro.Windows.Panels
         private void bgw_add_fonia_DoWork(object sender, DoWorkEventArgs e)
         {
             AddFoniaParam param = (AddFoniaParam)e.Argument;
-            GestioneFonie gf = param.gf;
-            byte[] data = param.data;
-            param.esito_ok = gf.AggiungiFoniaPersonalizzata(data, onProgressAddFonia);
+            param.esito_ok = param.gf.AggiungiFoniaPersonalizzata(param.data, onProgressAddFonia);
         }
         private void onProgressAddFonia(int perc)
         {
@@ -598,10 +594,7 @@ namespace Zenlatro.Windows.Panels
         {
             AddFoniaParam p = (AddFoniaParam)e.Argument;
             p.data = null;
-            GestioneFonie gf = p.gf;
-            int offset = p.offset;
-            int len = p.lunghezza;
-            byte[] fonia = gf.LetturaFlashFonie(p.tipoFonia, offset, len, onProgressDownloadFonia);
+            byte[] fonia = p.gf.LetturaFlashFonie(p.tipoFonia, p.offset, p.lunghezza, onProgressDownloadFonia);
             p.data = fonia;
             p.esito_ok = fonia != null;
         }
@@ -643,9 +636,9 @@ namespace Zenlatro.Windows.Panels
             int offset = 0;
             for (int i = 0; i < pos_index; i++)
             {
-                offset += ((int)intestazione[i]) * 1024;
+                offset += intestazione[i] * 1024;
             }
-            int len = ((int)intestazione[pos_index]) * 1024;
+            int len = intestazione[pos_index] * 1024;
             #endregion
             #region Invio comandi con invio filesize = 0
             AddFoniaParam p = new AddFoniaParam();

@@ -66,8 +66,8 @@ namespace Zenlatro.Windows.Panels
                         }
                     }
 
-                    int interfaccia = (((BITMAP_N)bitmap.protocollo).ToInt() & 0xF0) >> 4;
-                    int protocollo = (((BITMAP_N)bitmap.protocollo).ToInt() & 0x0F);
+                    int interfaccia = (bitmap.protocollo.ToInt() & 0xF0) >> 4;
+                    int protocollo = (bitmap.protocollo.ToInt() & 0x0F);
 
                     cmbNtelProto.SelectedIndex = -1;
                     foreach (CmbItem item in cmbNtelProto.Items)
@@ -131,7 +131,7 @@ namespace Zenlatro.Windows.Panels
         }
         void cmbNtelInter_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BITMAP_N b_reg = (BITMAP_N)(BITMAP8)gestEventi.GetParametro(cmbNtelInter, "BITMAP", new BITMAP8());
+            BITMAP_N b_reg = (BITMAP8)gestEventi.GetParametro(cmbNtelInter, "BITMAP", new BITMAP8());
             int basso = ((int)((CmbItem)cmbNtelInter.SelectedItem).chiave) << 4;
             BITMAP8 basso_bit = (BITMAP8)(new BITMAP8().FromInt(basso));
             b_reg.CopyFrom(b_reg.GetAND(new BITMAP8().FromInt(0x0F)));
@@ -198,10 +198,10 @@ namespace Zenlatro.Windows.Panels
                 gestEventi.UnSet_SelectedIndexChanged(cmbTelParola4);
                 try
                 {
-                    int parola1 = ((BITMAP_N)eeprom.param_linee[numero_ZONA].mess[0]).IntValue;
-                    int parola2 = ((BITMAP_N)eeprom.param_linee[numero_ZONA].mess[1]).IntValue;
-                    int parola3 = ((BITMAP_N)eeprom.param_linee[numero_ZONA].mess[2]).IntValue;
-                    int parola4 = ((BITMAP_N)eeprom.param_linee[numero_ZONA].mess[3]).IntValue;
+                    int parola1 = eeprom.param_linee[numero_ZONA].mess[0].IntValue;
+                    int parola2 = eeprom.param_linee[numero_ZONA].mess[1].IntValue;
+                    int parola3 = eeprom.param_linee[numero_ZONA].mess[2].IntValue;
+                    int parola4 = eeprom.param_linee[numero_ZONA].mess[3].IntValue;
                     
                     TrovaParola(cmbTelParola1, parola1);
                     TrovaParola(cmbTelParola2, parola2);
@@ -233,7 +233,7 @@ namespace Zenlatro.Windows.Panels
                 gestEventi.UnSet_SelectedIndexChanged(cmbTelParolaOC1);
                 try
                 {
-                    int msg1 = ((BITMAP_N)eeprom.param_oc[numero_OC].mess).IntValue;
+                    int msg1 = eeprom.param_oc[numero_OC].mess.IntValue;
                     TrovaParola(cmbTelParolaOC1, msg1);
                 }
                 catch { }

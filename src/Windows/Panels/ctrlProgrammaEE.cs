@@ -527,8 +527,7 @@ namespace Zenlatro.Windows.Panels
             string[] utenti_index = new string[eeprom.user_string.Length];
             for (int i = 0; i < eeprom.user_string.Length; i++)
             {
-                string tmp = string.Format(_TL("Utente") + " " + (i + 1).ToString("000"));
-                utenti_index[i] = tmp;
+                utenti_index[i] = _TL("Utente") + " " + (i + 1).ToString("000");
             }
 
             FillDataGridLabel(dg_stringhe_utenti, 0, utenti_index);
@@ -537,8 +536,7 @@ namespace Zenlatro.Windows.Panels
             string[] zone_index = new string[eeprom.zone_string.Length];
             for (int i = 0; i < eeprom.zone_string.Length; i++)
             {
-                string tmp = string.Format(_TL("Zona") + " " + (i + 1).ToString("000"));
-                zone_index[i] = tmp;
+                zone_index[i] = _TL("Zona") + " " + (i + 1).ToString("000");
             }
 
             FillDataGridLabel(dg_stringhe_zone, 0, zone_index);

@@ -474,7 +474,7 @@ namespace Zenlatro.Windows.Panels
           dgv.Columns[numeroColonna].SortMode = DataGridViewColumnSortMode.NotSortable;
 
           int nr = dgv.Rows.Count;
-          int r = (int)(flag.Length - nr);
+          int r = flag.Length - nr;
 
           if (r > 0)
             dgv.Rows.Add(r);
@@ -543,7 +543,7 @@ namespace Zenlatro.Windows.Panels
           dgv.Columns[numeroColonna].SortMode = DataGridViewColumnSortMode.NotSortable;
           
           int nr = dgv.Rows.Count;
-          int r = (int)(bitmap.Length - nr);
+          int r = bitmap.Length - nr;
 
           if (r > 0)
             dgv.Rows.Add(r);
@@ -606,7 +606,7 @@ namespace Zenlatro.Windows.Panels
           dgv.Columns[numeroColonna].SortMode = DataGridViewColumnSortMode.NotSortable;
 
           int nr = dgv.Rows.Count;
-          int r = (int)(bitmaps.Length - nr);
+          int r = bitmaps.Length - nr;
 
           if (r > 0)
             dgv.Rows.Add(r);
@@ -681,7 +681,7 @@ namespace Zenlatro.Windows.Panels
           dgv.Columns[numeroColonna].SortMode = DataGridViewColumnSortMode.NotSortable;
 
           int nr = dgv.Rows.Count;
-          int r = (int)(bitmaps.Length - nr);
+          int r = bitmaps.Length - nr;
 
           if (r > 0)
             dgv.Rows.Add(r);
@@ -732,7 +732,7 @@ namespace Zenlatro.Windows.Panels
           dgv.Columns[numeroColonna].SortMode = DataGridViewColumnSortMode.NotSortable;
 
           int nr = dgv.Rows.Count;
-          int r = (int)(bitmaps.Length - nr);
+          int r = bitmaps.Length - nr;
 
           if (r > 0)
             dgv.Rows.Add(r);

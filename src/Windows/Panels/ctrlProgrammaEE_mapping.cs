@@ -400,7 +400,7 @@ namespace Zenlatro.Windows.Panels
                                 if (monitor_mode)
                                 {
                                     AddToSync(bitmap, rdb);
-                                    ((RadioButton)sender).ForeColor = color_modify;
+                                    rdb.ForeColor = color_modify;
                                 }
                             }
                         }
@@ -426,7 +426,7 @@ namespace Zenlatro.Windows.Panels
                             if (monitor_mode)
                             {
                                 AddToSync(bitmap, chk);
-                                ((CheckBox)sender).ForeColor = color_modify;
+                                chk.ForeColor = color_modify;
                             }
                         }
             }
@@ -546,15 +546,13 @@ namespace Zenlatro.Windows.Panels
                 cancella.FromInt(mask);
                 cancella.CopyFrom(cancella.GetNOT());
                 bitmap.CopyFrom(bitmap.GetAND(cancella));
-                bitmap.FromInt(num | (int)(bitmap.ToInt()));
-
-                int n_val_1 = bitmap.ToInt();
+                bitmap.FromInt(num | bitmap.ToInt());
 
                 if (monitor_mode)
-                    if (o_val != n_val_1)
+                    if (o_val != bitmap.ToInt())
                     {
                         AddToSync(bitmap, ctrl);
-                        ((NumericUpDown)sender).ForeColor = color_modify;
+                        ctrl.ForeColor = color_modify;
                     }
             }
         }
@@ -592,7 +590,7 @@ namespace Zenlatro.Windows.Panels
                     {
                         foreach (BITMAP8 bitmap in bitmaps)
                             AddToSync(bitmap, text);
-                        ((TextBox)sender).ForeColor = color_modify;
+                        text.ForeColor = color_modify;
                     }
             }
         }
@@ -638,7 +636,7 @@ namespace Zenlatro.Windows.Panels
                     {
                         foreach (BITMAP8 bitmap in bitmaps)
                             AddToSync(bitmap, text);
-                        ((TextBox)sender).ForeColor = color_modify;
+                        text.ForeColor = color_modify;
                     }
             }
         }
@@ -654,15 +652,14 @@ namespace Zenlatro.Windows.Panels
             if (bitmaps != null)
             {
                 BITMAP8.SetCrossNibbleNumericAnd_A_F_String(bitmaps, text.Text);
-                string new_text_2 = BITMAP8.GetCrossNibbleNumericAnd_A_F_String(bitmaps);
-                text.Text = new_text_2;
+                text.Text = BITMAP8.GetCrossNibbleNumericAnd_A_F_String(bitmaps);
             }
 
             if (monitor_mode && bitmaps != null)
             {
                 foreach (BITMAP8 bitmap in bitmaps)
                     AddToSync(bitmap, text);
-                ((TextBox)sender).ForeColor = color_modify;
+                text.ForeColor = color_modify;
             }
         }
 
@@ -702,7 +699,7 @@ namespace Zenlatro.Windows.Panels
                     {
                         foreach (BITMAP8 bitmap in bitmaps)
                             AddToSync(bitmap, text);
-                        ((TextBox)sender).ForeColor = color_modify;
+                        text.ForeColor = color_modify;
                     }
             }
         }
@@ -736,7 +733,7 @@ namespace Zenlatro.Windows.Panels
                     {
                         foreach (BITMAP8 bitmap in bitmaps)
                             AddToSync(bitmap, text);
-                        ((TextBox)sender).ForeColor = color_modify;
+                        text.ForeColor = color_modify;
                     }
             }
         }

@@ -310,7 +310,7 @@ namespace Zenlatro.Windows.Panels
                 if (crc_list.ContainsKey(ns) == false || crc_list[ns] != crcLoc[ns])
                 {
                     int ls = pa4.DimensioneSegmento;
-                    int bc1 = (int)(ns * (pa4.DimensioneSegmento));
+                    int bc1 = ns * (pa4.DimensioneSegmento);
                     int bc2 = bc1 + ls;
                     if (current_eeprom.ByteCount < bc2) bc2 = current_eeprom.ByteCount;
 
