@@ -181,7 +181,7 @@ namespace Zenlatro.EEprom
         /* fine impostazioni GSM */
 
         /* 0x200 */
-        public readonly BITMAP8[][] user_string = BITMAP8.GetBitmap8Matrix("user_string", 128, LUNG_STRINGHE);
+        public readonly BITMAP8[][] user_string = BITMAP8.GetBitmap8Matrix("user_string", UTENTI_TOTALI, LUNG_STRINGHE);
         public readonly BITMAP8[][] zone_string = BITMAP8.GetBitmap8Matrix("zone_string", 128, LUNG_STRINGHE);
 
         public readonly BITMAP8[] filler10 = BITMAP8.GetBitmap8Array("filler10", 8);

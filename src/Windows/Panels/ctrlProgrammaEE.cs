@@ -18,6 +18,7 @@ using CoreLib.Connections;
 using Zenlatro.MyUserControls;
 using Zenlatro.Windows;
 using Zenlatro.Class.Eventi;
+using Zenlatro.EEprom;
 
 namespace Zenlatro.Windows.Panels
 {
@@ -390,16 +391,16 @@ namespace Zenlatro.Windows.Panels
             FillComboBox(cmbNazione, eeprom.nazione, eeprom.FLAG_NAZIONE);
             FillNumericUD(num_hour_autotest, eeprom.hour_autotest, 0, 23);
             FillNumericUD(num_minuts_autotest, eeprom.minuts_autotest, 0, 59);
-            FillQTRackBar(qtrack_offset_autotest, eeprom.offset_autotest, 0, 255);
+            FillQTRackBar(qtrack_offset_autotest, eeprom.offset_autotest, ZenlatroEEprom.MIN_DIST_AUTOTEST, ZenlatroEEprom.MAX_DIST_AUTOTEST);
         }
 
         private void InitTelefonico()
         {
             ZenlatroClass.mainP.GestoreLog.WriteLine("Carico GUI Telefonico");
 
-            FillNumericUD(numTelOptPausa, eeprom.pausa_tentativi, 0, 255);
+            FillNumericUD(numTelOptPausa, eeprom.pausa_tentativi, ZenlatroEEprom.MIN_PAUSA_TENT, ZenlatroEEprom.MAX_PAUSA_TENT);
             FillNumericUD(numTelOptRip, eeprom.ripetiz_mess, 0, 15);
-            FillNumericUD(numTelOptSquilli, eeprom.num_squilli, 0, 15);
+            FillNumericUD(numTelOptSquilli, eeprom.num_squilli, ZenlatroEEprom.MIN_RING, ZenlatroEEprom.MAX_RING);
             FillNumericUD(num_mese_scad_sim, eeprom.mese_scad_sim, 0, 12);          
 
             FillCheckListBox(chkTelNumOpzioni, eeprom.opzioni_tel, eeprom.FLAG_OPZIONI_TEL);
@@ -453,8 +454,8 @@ namespace Zenlatro.Windows.Panels
                 lstTelParoleOC.View = View.List;
             }
 
-            FillNumericUD(numLineeCodifica, eeprom.codifica, 0, 10);
-            FillNumericUD(numLineeCodiceFastTamper, eeprom.codice_fast_tamper, 1, 8);
+            FillNumericUD(numLineeCodifica, eeprom.codifica, ZenlatroEEprom.MIN_CODIFICA, ZenlatroEEprom.MAX_CODIFICA);
+            FillNumericUD(numLineeCodiceFastTamper, eeprom.codice_fast_tamper, ZenlatroEEprom.MIN_CH_FAST, ZenlatroEEprom.MAX_CH_FAST);
 
             txtTermInNota.Text = _TL("NOTA_TERM_IN_STARLINK");
             txtTermInNota.Text = txtTermInNota.Text.Replace("\n", "\r\n");
