@@ -21,7 +21,7 @@ namespace Zenlatro.Tests
             pannello = new ctrlProgrammaEE(ee);
         }
 
-        T C<T>(string nome)
+        T Controllo<T>(string nome)
         {
             return Campo<T>(pannello, nome);
         }
@@ -52,44 +52,44 @@ namespace Zenlatro.Tests
         [Fact]
         public void InstallazioneLinguaENazione()
         {
-            C<ComboBox>("cmbNazione").SelectedIndex = 2;
+            Controllo<ComboBox>("cmbNazione").SelectedIndex = 2;
             Assert.Equal(3, Byte(ee.nazione));
-            C<ComboBox>("cmbLingua").SelectedIndex = 4;
+            Controllo<ComboBox>("cmbLingua").SelectedIndex = 4;
             Assert.Equal(4, Byte(ee.lingua_eep));
-            C<NumericUpDown>("num_hour_autotest").Value = 21;
+            Controllo<NumericUpDown>("num_hour_autotest").Value = 21;
             Assert.Equal(21, Byte(ee.hour_autotest));
         }
 
         [Fact]
         public void TelefonicoNumeroEParametri()
         {
-            C<ListBox>("lstNTel").SelectedIndex = 5;
-            C<TextBox>("txtNumTelNTel").Text = "0331234";
+            Controllo<ListBox>("lstNTel").SelectedIndex = 5;
+            Controllo<TextBox>("txtNumTelNTel").Text = "0331234";
             Assert.Equal(new byte[] { 0x30, 0x13, 0x32, 0xF4, 0, 0, 0, 0 }, ee.ToByteArray().Skip(ee.GetOffset(ee.tel_number[5][0])).Take(8));
 
-            C<ListBox>("lstNTel").SelectedIndex = 1;
-            C<ComboBox>("cmbNtelProto").SelectedIndex = 2;
-            C<ComboBox>("cmbNtelInter").SelectedIndex = 1;
+            Controllo<ListBox>("lstNTel").SelectedIndex = 1;
+            Controllo<ComboBox>("cmbNtelProto").SelectedIndex = 2;
+            Controllo<ComboBox>("cmbNtelInter").SelectedIndex = 1;
             Assert.Equal(0x12, Byte(ee.param_num[1].protocollo));
-            C<CheckBox>("chkTelProfAssIng2").Checked = true;
+            Controllo<CheckBox>("chkTelProfAssIng2").Checked = true;
             Assert.Equal(0x02, Byte(ee.param_num[1].zone_dialer));
 
-            C<CheckedListBox>("chkTelNumAllTamper").SetItemChecked(6, true);
+            Controllo<CheckedListBox>("chkTelNumAllTamper").SetItemChecked(6, true);
             Assert.Equal(0x40, Byte(ee.num_tel_tamper));
         }
 
         [Fact]
         public void LineeAttributoTipoEParola()
         {
-            C<ListBox>("lstLinee").SelectedIndex = 1;
-            C<CheckedListBox>("chkLineeAttrib").SetItemChecked(2, true);
-            C<CheckBox>("chkAttrTelUscita").Checked = true;
+            Controllo<ListBox>("lstLinee").SelectedIndex = 1;
+            Controllo<CheckedListBox>("chkLineeAttrib").SetItemChecked(2, true);
+            Controllo<CheckBox>("chkAttrTelUscita").Checked = true;
             Assert.Equal(0x84, Byte(ee.param_linee[1].attrib));
-            C<ComboBox>("cmbLineeInfo").SelectedIndex = 3;
+            Controllo<ComboBox>("cmbLineeInfo").SelectedIndex = 3;
             Assert.Equal(3, Byte(ee.param_linee[1].info));
-            C<NumericUpDown>("numLineeCodiceFast").Value = 1234;
+            Controllo<NumericUpDown>("numLineeCodiceFast").Value = 1234;
             Assert.Equal(1234, ee.param_linee[1].codice.ToInt());
-            C<ComboBox>("cmbTelParola3").SelectedIndex = 10;
+            Controllo<ComboBox>("cmbTelParola3").SelectedIndex = 10;
             Assert.Equal(10, Byte(ee.param_linee[1].mess[2]));
             Assert.Equal(0, Byte(ee.param_linee[0].mess[2]));
         }
@@ -97,10 +97,10 @@ namespace Zenlatro.Tests
         [Fact]
         public void UsciteOcFunzioneEMessaggio()
         {
-            C<ListBox>("lstOc").SelectedIndex = 2;
-            C<ComboBox>("cmbOcFunc").SelectedIndex = 4;
+            Controllo<ListBox>("lstOc").SelectedIndex = 2;
+            Controllo<ComboBox>("cmbOcFunc").SelectedIndex = 4;
             Assert.Equal(4, Byte(ee.param_oc[2].func));
-            C<ComboBox>("cmbTelParolaOC1").SelectedIndex = 7;
+            Controllo<ComboBox>("cmbTelParolaOC1").SelectedIndex = 7;
             Assert.Equal(7, Byte(ee.param_oc[2].mess));
             Assert.Equal(0, Byte(ee.param_oc[0].mess));
         }
@@ -108,7 +108,7 @@ namespace Zenlatro.Tests
         [Fact]
         public void CodiciConSetCodice()
         {
-            TextBox txt = C<TextBox>("txtCodeAccess");
+            TextBox txt = Controllo<TextBox>("txtCodeAccess");
             txt.Text = "4321";
             Chiama(pannello, "btnSetCodeAccesso_Click", null, EventArgs.Empty);
             Assert.Equal(new byte[] { 0x00, 0x34, 0x12 }, ee.ToByteArray().Skip(ee.GetOffset(ee.access_code.cifre[0])).Take(3));
@@ -123,29 +123,29 @@ namespace Zenlatro.Tests
             Assert.Equal(new string[] { "Attenzione" }, messaggi);
             Assert.Equal("004321", BITMAP8.GetCrossNibbleNumericAnd_A_F_String(ee.access_code.cifre));
 
-            C<TextBox>("txt_apn1").Text = "web.omnitel.it";
+            Controllo<TextBox>("txt_apn1").Text = "web.omnitel.it";
             Assert.Equal("web.omnitel.it", BITMAP8.GetAsciiString(ee.apn_1));
         }
 
         [Fact]
         public void StringheDallaGriglia()
         {
-            DataGridView dg = C<DataGridView>("dg_stringhe_utenti");
+            DataGridView dg = Controllo<DataGridView>("dg_stringhe_utenti");
             Assert.Equal(128, dg.Rows.Count);
             dg[1, 3].Value = "Mario Rossi";
             Assert.Equal("Mario Rossi", BITMAP8.GetAsciiString(ee.user_string[3]));
-            C<DataGridView>("dg_stringhe_zone")[1, 0].Value = "Garage";
+            Controllo<DataGridView>("dg_stringhe_zone")[1, 0].Value = "Garage";
             Assert.Equal((byte)'G', Byte(ee.zone_string[0][0]));
         }
 
         [Fact]
         public void MenuSelezioneDaA()
         {
-            CheckedListBox lista = C<CheckedListBox>("chkTelNumAutotest");
-            Assert.Same(C<ContextMenuStrip>("mnuChek"), lista.ContextMenuStrip);
+            CheckedListBox lista = Controllo<CheckedListBox>("chkTelNumAutotest");
+            Assert.Same(Controllo<ContextMenuStrip>("mnuChek"), lista.ContextMenuStrip);
             Chiama(pannello, "Memorizza_MouseDown", lista, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-            C<ToolStripTextBox>("toolStripTextBoxDa").Text = "3";
-            C<ToolStripTextBox>("toolStripTextBoxA").Text = "5";
+            Controllo<ToolStripTextBox>("toolStripTextBoxDa").Text = "3";
+            Controllo<ToolStripTextBox>("toolStripTextBoxA").Text = "5";
             Chiama(pannello, "selezionaToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal(0x1C, Byte(ee.num_tel_autotest));
             Chiama(pannello, "invertiSelezioneToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -175,8 +175,8 @@ namespace Zenlatro.Tests
 
             Chiama(pannello, "InitTelefonico");
             Chiama(pannello, "InitTelefonico");
-            C<ListBox>("lstNTel").SelectedIndex = 2;
-            C<TextBox>("txtNumTelNTel").Text = "12";
+            Controllo<ListBox>("lstNTel").SelectedIndex = 2;
+            Controllo<TextBox>("txtNumTelNTel").Text = "12";
             Assert.Equal("12", BITMAP8.GetCrossNibbleNumericString(ee.tel_number[2]));
         }
     }

@@ -12,7 +12,7 @@ namespace Zenlatro.Class.Eventi
     {
         Dictionary<Control, GestoreEventiControllo> controlli = new Dictionary<Control, GestoreEventiControllo>();
 
-        Dictionary<string, Object> Di(Control c)
+        Dictionary<string, Object> EventiControllo(Control c)
         {
             GestoreEventiControllo gestore;
             if (!controlli.TryGetValue(c, out gestore))
@@ -25,7 +25,7 @@ namespace Zenlatro.Class.Eventi
 
         public void AddParametro(Control c, string nome, Object valore)
         {
-            Di(c)["PARAMETRO_" + nome] = valore;
+            EventiControllo(c)["PARAMETRO_" + nome] = valore;
         }
 
         /// <summary>
@@ -34,22 +34,22 @@ namespace Zenlatro.Class.Eventi
         public Object GetParametro(Control c, string nome, Object predefinito)
         {
             Object valore;
-            return Di(c).TryGetValue("PARAMETRO_" + nome, out valore) ? valore : predefinito;
+            return EventiControllo(c).TryGetValue("PARAMETRO_" + nome, out valore) ? valore : predefinito;
         }
 
         void Set(Control c, string evento, Delegate gestore)
         {
             UnSet(c, evento);
             c.GetType().GetEvent(evento).AddEventHandler(c, gestore);
-            Di(c)[evento] = gestore;
+            EventiControllo(c)[evento] = gestore;
         }
 
         void UnSet(Control c, string evento)
         {
             Object gestore;
-            if (!Di(c).TryGetValue(evento, out gestore)) return;
+            if (!EventiControllo(c).TryGetValue(evento, out gestore)) return;
             c.GetType().GetEvent(evento).RemoveEventHandler(c, (Delegate)gestore);
-            Di(c).Remove(evento);
+            EventiControllo(c).Remove(evento);
         }
 
         public void Set_SelectedIndexChanged(Control c, EventHandler gestore) { Set(c, "SelectedIndexChanged", gestore); }
