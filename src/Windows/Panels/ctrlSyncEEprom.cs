@@ -668,7 +668,7 @@ namespace Zenlatro.Windows.Panels
         /// </summary>
         private void SafeCloseConnection()
         {
-            int ccc = AddRowToDataGrid(_TL("Chiusura connessione..."));
+            int riga_chiusura = AddRowToDataGrid(_TL("Chiusura connessione..."));
 
             if (pa4 != null && pa4.IamConnected) pa4.SendCmdBYE();
             if (pa4 != null && pa4.isConnected()) pa4.EndConnection();
@@ -676,7 +676,7 @@ namespace Zenlatro.Windows.Panels
             if (pa4 != null) pa4.IamConnected = false;
 
             System.Threading.Thread.Sleep(250);
-            SetStatusString(ccc, true);
+            SetStatusString(riga_chiusura, true);
             btnSync.Enabled = true;
             
             btnAnnulla.Enabled = false;
@@ -727,19 +727,19 @@ namespace Zenlatro.Windows.Panels
         private void timer_conn_event_Tick(object sender, EventArgs e)
         {
             SetTitleOperation();
-            bool tro = false;
+            bool trovato = false;
             IConnectable.TipoEvento c=IConnectable.TipoEvento.EST_OCCUPATA;
             lock (lst_eventi_conn)
             {
                 if (lst_eventi_conn.Count > 0)
                 {
-                    tro = true;
+                    trovato = true;
                     c = lst_eventi_conn[0];
                     lst_eventi_conn.RemoveAt(0);
                 }
             }
 
-            if (tro)
+            if (trovato)
             {
                 switch (c)
                 {
